@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZalbeRio.DAL.entitiesBase;
+using ZalbeRio.Common;
+using System.Linq.Expressions;
+
+
+namespace ZalbeRio.BLL
+{
+    public partial class OrderHelperManager:BaseManager
+    {
+        /// <summary>
+        /// 获取可送厂商单据
+        /// </summary>
+        public static VFullOrderList GetCanSendSupplierByCode(int warehouseId, string code)
+        {
+            IQueryable<VFullOrderList> query ;
+            // An empty code returns null rather than matching every order in the warehouse.
+            if (StrExt.IsEmpty(code))
+                return null;
+
+            query = OrderHelperManager.GetCanSendSupplierToTable();
+            query = query.Where(n => n.WarehouseId == warehouseId);
+            var model = new { code = code, warehouseId = warehouseId };
+            // Matches the code as a substring of either the product serial or the barcode, and
+            // returns the first such order, so a short code can hit an unintended record.
+            query = query.Where(n => n.ProductGuid.Contains(model.code) || n.BarCode.Contains(model.code));
+            return query.FirstOrDefault();
+        }
+        private static IQueryable<VFullOrderList> GetCanSupplierRetunList(List<int> warehouseId, int? supplierId, CommodityType comType, object search)
+        {
+            IQueryable<VFullOrderList> query;
+            // The search object is cast directly to string; a non-string argument throws
+            // InvalidCastException, while null passes through and skips the keyword filter.
+            string keyword = (string)search;
+
+            query = OrderHelperManager.GetCanSupplierRetunToTable();
+
+            // Takes a list of warehouses so one query can span several; an empty list returns no
+            // rows.
+            query = query.Where(n => warehouseId.Contains(n.WarehouseId));
+
+            if (supplierId != null)
+                query = query.Where(n => n.SupplierId == supplierId.Value);
+
+            if (comType != CommodityType.All)
+                query = query.Where(n => n.CommodityType == (int)comType);
+
+            if (StrExt.HasValue(keyword))
+                query = query.Where(n => n.ProductGuid.Contains(keyword) || n.ProductName.Contains(keyword) ||
+                    n.OrderCode.Contains(keyword) || n.InvoiceNo.Contains(keyword) || n.CustomerMobile.Contains(keyword) ||
+                    n.CustomerName.Contains(keyword) || n.CustomerUser.Contains(keyword) || n.BarCode.Contains(keyword) ||
+                    n.OrderUser.Contains(keyword) || n.ProductProblems.Contains(keyword) || n.ProductAddend.Contains(keyword) ||
+                    n.WarehouseName.Contains(keyword) || n.QCUserName.Contains(keyword));
+
+            return query;
+        }
+        /// <summary>
+        /// 分页，带条件
+        /// </summary>
+        public static List<VFullOrderList> GetCanSupplierRetunList(OrderReturnType returnType, int warehouseId, int? supplierId, CommodityType comType, string search, int pageIndex ,int pageSize, out int totalCount)
+        {
+            IQueryable<VFullOrderList> query;
+            List<int> warehouseList = new List<int>();
+            warehouseList.Add(warehouseId);
+
+            query = OrderHelperManager.GetCanSupplierRetunList(warehouseList, supplierId, comType, search);
+
+            // Any return type other than the three listed adds no state filter, so all returnable
+            // orders are paged.
+            switch (returnType)
+            {
+                case OrderReturnType.Default:
+                    query = query.Where(n => n.NextStateId == (int)ProcessStateType.CompleteClient);
+                    break;
+                case OrderReturnType.Return:
+                    query = query.Where(n => n.NextStateId == (int)ProcessStateType.Return);
+                    break;
+                case OrderReturnType.Exchanged:
+                    query = query.Where(n => n.NextStateId == (int)ProcessStateType.Exchanged);
+                    break;
+                default:
+                    break;
+            }
+            // PagedList receives a zero-based index, so callers pass pageIndex starting at 1; page
+            // 1 becomes index 0. Ordering by CreatedDt descending comes first so paging is stable,
+            // newest orders first.
+            var list = new ZalbeRio.Common.PagedList<VFullOrderList>( query.OrderByDescending(n => n.CreatedDt), pageIndex - 1, pageSize);
+            totalCount = list.TotalCount;
+            return list;
+        }
+
+    }
+}

@@ -1,0 +1,83 @@
+using ZalbeRio.Common;
+using ZalbeRio.DAL;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZalbeRio.BLL
+{
+    public partial class OrderHelperManager : BaseManager
+    {
+        /// <summary>
+        /// 获取可以供应商退厂订单列表
+        /// </summary>
+        public static List<VFullOrderList> GetCanSupplierRetunList(List<int> shopId, List<int> customerAreaId, DateTime? startDt, DateTime? endDt, string search, int pageIndex, int pageSize, out int totalCount)
+        {
+            // Starts from every returnable item in the warehouses the current user may view,
+            // across all commodity types; the filters below narrow this query before it is paged.
+            var tmpList = GetCanSupplierRetunList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, search);
+
+            // An empty id list means no shop filter, not "match nothing".
+            if (shopId.Count > 0)
+            {
+                tmpList = tmpList.Where(x => shopId.Contains(x.ShopId));
+            }
+            if (customerAreaId.Count > 0)
+            {
+                // Items with no area make .Value fail when the query runs, so callers should pass
+                // areas only where AreaId is set.
+                tmpList = tmpList.Where(x => customerAreaId.Contains(x.AreaId.Value));
+            }
+
+            if (startDt.HasValue)
+            {
+                var sDt = startDt.Value.GetStartDateTime();
+                // Items never updated (null LastUpdatedDt) pass both date bounds.
+                tmpList = tmpList.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt >= sDt);
+            }
+            if (endDt.HasValue)
+            {
+                var eDt = endDt.Value.GetEndDateTime();
+                tmpList = tmpList.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt <= eDt);
+            }
+            // pageIndex is 1-based here and passed on 0-based, so page 1 maps to index 0.
+            var tmpPageList = new PagedList<VFullOrderList>(tmpList.OrderByDescending(x => x.CreatedDt), pageIndex - 1, pageSize);
+            totalCount = tmpPageList.TotalCount;
+            return tmpPageList;
+        }
+
+        /// <summary>
+        /// 查询可以供应商退厂的商品
+        /// </summary>
+        /// <param name="supplierId">指定供应商</param>
+        /// <param name="code">查询的商品条码或货号</param>
+        public static VFullOrderList GetCanSupplierRetunByCode(int warehouseId, int? supplierId, string code)
+        {
+            // An empty code returns null instead of an arbitrary first item in the warehouse.
+            if (!code.HasValue())
+            {
+                return null;
+            }
+            var tmpList = GetCanSupplierRetunToTable();
+            tmpList = tmpList.Where(x => x.WarehouseId == warehouseId && (supplierId == null || x.SupplierId == supplierId));
+            if (code.HasValue())
+            {
+                // Matches substrings, so a short code can match several items; only the first is
+                // returned.
+                tmpList = tmpList.Where(x => x.ProductGuid.Contains(code) || x.BarCode.Contains(code));
+            }
+            return tmpList.FirstOrDefault();
+
+        }
+
+        /// <summary>
+        /// 可退厂商品数量
+        /// </summary>
+        public static int GetCanSupplierRetunCount(int? shopId = null)
+        {
+            var tmpList = GetCanSupplierRetunList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, string.Empty);
+            // A null shopId counts returnable items across all viewable warehouses.
+            return tmpList.Where(x => shopId == null || x.ShopId == shopId).Count();
+        }
+    }
+}

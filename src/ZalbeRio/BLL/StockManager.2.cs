@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZalbeRio.Common;
+using ZalbeRio.Data;
+using System.Linq.Expressions;
+
+
+
+namespace ZalbeRio.BLL
+{
+    public class StockManager : BaseManager
+    {
+        public static List<VStock> GetSummaryQueryList(WStock item, int pageIndex, int pageSize, out int totalCount, out int totalQuantity, out decimal totalMoney)
+        {
+            var db = DbContextHelper.InsDbContext;
+            var s = db.TStock;
+            var p = db.TProduct;
+            var o1 = from t in s
+                     join t1 in p on t.ProductId equals t1.ProductId
+                     select new { s = t, p = t1 };
+            var o2 = db.TWarehouse;
+            var q = from t in o1
+                     join t1 in o2 on t.s.WarehouseId equals t1.WarehouseId
+                     select new VStock
+                         {
+                             Price = t.s.Price,
+                             ProductId = t.s.ProductId,
+                             ProductName = t.p.ProductName,
+                             Quantity = t.s.Quantity,
+                             WarehouseId = t.s.WarehouseId,
+                             WarehouseName = t1.WarehouseName,
+                             UpdatedDt = t.s.UpdatedDt,
+                             BrandName = t.p.BrandName,
+                             ColorName = t.p.ColorName,
+                             ModelName = t.p.ModelName
+                         };
+
+
+            if (item == null || !item.WarehouseId.HasValue || item.WarehouseId <= 0)
+            {
+                var ids = UserManager.GetCurrentViewWarehouseIdList();
+                q = q.Where(t => ids.Contains(t.WarehouseId));
+            }
+            if (item != null && item.WarehouseId.HasValue && item.WarehouseId > 0)
+            {
+                q = q.Where(t => t.WarehouseId == item.WarehouseId);
+            }
+            q = q.Where(t => t.Quantity > 0).OrderByDescending(t => t.ProductId);
+
+            totalQuantity = q.Select(t => t.Quantity).DefaultIfEmpty(0).Sum();
+            totalMoney = q.Select(t => t.Quantity * t.Price).DefaultIfEmpty(0).Sum();
+
+
+            var list = new PagedList<VStock>(q, pageIndex - 1, pageSize);
+            totalCount = list.TotalCount;
+            return list;
+        }
+    }
+}
