@@ -6,7 +6,6 @@ using System.IO;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Common;
 
 namespace ZalbeRio.BLL
 {

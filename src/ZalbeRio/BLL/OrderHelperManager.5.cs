@@ -1,5 +1,4 @@
 using ZalbeRio.Common;
-using ZalbeRio.DAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZalbeRio.Common;
-using ZalbeRio.DAL;
-using ZalbeRio.Model;
 using System.Transactions;
 
 namespace ZalbeRio.BLL

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data.Entity;
-using ZalbeRio.BLL.WebRef;
-using ZalbeRio.Model;
 using ZalbeRio.Common;
 using System.Linq.Expressions;
 

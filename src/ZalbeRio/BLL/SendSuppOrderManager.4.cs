@@ -1,4 +1,3 @@
-using ZalbeRio.Tools;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalbeRio.DAL;
 using ZalbeRio.Common;
 
 namespace ZalbeRio.BLL

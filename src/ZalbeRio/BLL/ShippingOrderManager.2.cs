@@ -2,7 +2,6 @@ using ZalbeRio.BLL.ViewManager;
 using ZalbeRio.Data;
 using System.Linq;
 using System.Transactions;
-using DevExpress.XtraEditors;
 using System.Web;
 using System.Web.Security;
 using System.Data.Entity;

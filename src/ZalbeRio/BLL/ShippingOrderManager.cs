@@ -8,7 +8,7 @@ namespace ZalbeRio.BLL
     /// <summary>
     /// 发货单管理
     /// </summary>
-    public class ShippingOrderManager : BaseListManager
+    public partial class ShippingOrderManager : BaseListManager
     {
         /// <summary>
         /// 发货单明细查询

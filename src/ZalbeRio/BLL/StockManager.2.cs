@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 
 namespace ZalbeRio.BLL
 {
-    public class StockManager : BaseManager
+    public partial class StockManager : BaseManager
     {
         public static List<VStock> GetSummaryQueryList(WStock item, int pageIndex, int pageSize, out int totalCount, out int totalQuantity, out decimal totalMoney)
         {

@@ -1,4 +1,3 @@
-using ZalbeRio.Buss;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
@@ -10,7 +9,7 @@ using ZalbeRio.Common;
 
 namespace ZalbeRio.BLL
 {
-    public class StockManager : BaseManager
+    public partial class StockManager : BaseManager
     {
         public static List<VStock> GetStockQueryList(WStock item, int pageIndex, int pageSize, out int totalCount,out int totalQuantity,out decimal totalMoney)
         {

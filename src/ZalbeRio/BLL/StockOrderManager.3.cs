@@ -6,7 +6,7 @@ using System.Text;
 
 namespace ZalbeRio.BLL
 {
-    public class StockOrderManager : BaseListManager
+    public partial class StockOrderManager : BaseListManager
     {
         /// <summary>
         /// 检查入库单

@@ -3,7 +3,6 @@ namespace ZalbeRio.BLL {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Linq.Dynamic;
 
     /// <summary>
     ///     供应商退货订单处理

@@ -3,7 +3,6 @@ using ZalbeRio.Data;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Validation;
-using System.Ext.Extensions;
 using System.Linq;
 using System.Text;
 using System.Transactions;

@@ -7,7 +7,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 using ZalbeRio.Common;
-using ZalbeRio.Managers;
 using ZalbeRio.Data;
 using System.Data.OleDb;
 using System.Transactions;

@@ -1,0 +1,58 @@
+using System.Linq;
+using ZalbeRio.Common;
+using ZalbeRio.Data;
+
+namespace ZalbeRio.BLL
+{
+    /// <summary>
+    /// 各工作队列的基础查询（VFullOrderList 视图上的状态条件），均不含已删除的库存记录
+    /// </summary>
+    public partial class OrderHelperManager : BaseManager
+    {
+        private static IQueryable<VFullOrderList> FullOrderList
+        {
+            get { return DbContextHelper.InsDbContext.VFullOrderList; }
+        }
+
+        public static IQueryable<VFullOrderList> GetALLToTable()
+        {
+            return FullOrderList;
+        }
+
+        /// <summary>在库的商品</summary>
+        public static IQueryable<VFullOrderList> GetCanSendSupplierToTable()
+        {
+            return FullOrderList.Where(p => p.StockQuantity > 0);
+        }
+
+        /// <summary>下一步为供应商返回（修复、换货、退货）的商品</summary>
+        public static IQueryable<VFullOrderList> GetCanSupplierRetunToTable()
+        {
+            return FullOrderList.Where(p => p.NextStateId == 75 || p.NextStateId == 76 || p.NextStateId == 77);
+        }
+
+        /// <summary>下一步为发还客户（修复、换货、退货）的商品</summary>
+        public static IQueryable<VFullOrderList> GetCanSendCustomerToTable()
+        {
+            return FullOrderList.Where(p => p.NextStateId == 85 || p.NextStateId == 86 || p.NextStateId == 87);
+        }
+
+        /// <summary>客户商品</summary>
+        public static IQueryable<VFullOrderList> GetCanRepairSelfToTable()
+        {
+            return FullOrderList.Where(p => p.CommodityType == 2);
+        }
+
+        /// <summary>已转为发还客户状态、仍在库未发出的客户商品</summary>
+        public static IQueryable<VFullOrderList> GetNotSendCustomerToTable()
+        {
+            return FullOrderList.Where(p => p.CommodityType == 2 && p.StockQuantity > 0 && (p.StateId == 85 || p.StateId == 86 || p.StateId == 87));
+        }
+
+        /// <summary>已接收、尚未安排下一步的客户商品</summary>
+        public static IQueryable<VFullOrderList> GetNotAssignWorkToTable()
+        {
+            return FullOrderList.Where(p => p.CommodityType == 2 && p.StateId == 10);
+        }
+    }
+}
