@@ -4,27 +4,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using log4net;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Ribbon;
 using System.Media;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Transactions;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList;
-using ZalbeRioDataLibrary;
-using DevExpress.XtraRichEdit;
-using ZalbeRioDataLibrary.UI;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraCharts;
-using DevExpress.XtraNavBar;
 
 namespace RaldeRel
 {

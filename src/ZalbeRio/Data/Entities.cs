@@ -64,6 +64,7 @@ namespace ZalbeRio.Data
         public string Tel { get; set; }
         public string Address { get; set; }
         public string WebId { get; set; }
+        public DateTime? UpdatedDt { get; set; }
     }
 
     /// <summary>客户报修单</summary>
@@ -154,6 +155,7 @@ namespace ZalbeRio.Data
         public string ColorName { get; set; }
         public string ModelName { get; set; }
         public int? CategoryId { get; set; }
+        public DateTime? UpdatedDt { get; set; }
     }
 
     /// <summary>商品维修问题及费用</summary>

@@ -6,8 +6,8 @@ CREATE TABLE qb_User (UserId INTEGER PRIMARY KEY, UserCode TEXT, UserName TEXT, 
   Mobile TEXT, Tel TEXT, Hometown TEXT, IDCard TEXT, IsDimission BIT NOT NULL DEFAULT 0, Enabled BIT NOT NULL DEFAULT 1);
 CREATE TABLE qb_UserShopMapping (Id INTEGER PRIMARY KEY, UserId INTEGER NOT NULL, ShopId INTEGER NOT NULL);
 CREATE TABLE qb_Supplier (SupplierId INTEGER PRIMARY KEY, SupplierName TEXT, SupplierUser TEXT, SupplierMobile TEXT, SupplierAddress TEXT, AreaId INTEGER);
-CREATE TABLE qb_Customer (CustomerId INTEGER PRIMARY KEY, CustomerCode TEXT, CustomerName TEXT, Contact TEXT, Tel TEXT, Address TEXT, WebId TEXT);
-CREATE TABLE qb_Product (ProductId INTEGER PRIMARY KEY, ProductCode TEXT, ProductName TEXT, BrandName TEXT, ColorName TEXT, ModelName TEXT, CategoryId INTEGER);
+CREATE TABLE qb_Customer (CustomerId INTEGER PRIMARY KEY, CustomerCode TEXT, CustomerName TEXT, Contact TEXT, Tel TEXT, Address TEXT, WebId TEXT, UpdatedDt DATETIME);
+CREATE TABLE qb_Product (ProductId INTEGER PRIMARY KEY, ProductCode TEXT, ProductName TEXT, BrandName TEXT, ColorName TEXT, ModelName TEXT, CategoryId INTEGER, UpdatedDt DATETIME);
 CREATE TABLE qb_Stock (Id INTEGER PRIMARY KEY, ProductId INTEGER NOT NULL, WarehouseId INTEGER NOT NULL, Quantity INTEGER NOT NULL DEFAULT 0,
   Price DECIMAL NOT NULL DEFAULT 0, UpdatedDt DATETIME);
 CREATE TABLE qb_StockDetails (Id INTEGER PRIMARY KEY, SerialNumber TEXT, ProductGuid TEXT, ProductId INTEGER, ProductName TEXT, BarCode TEXT, InvoiceNo TEXT,
