@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using NPOI.HSSF.Util;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Drawing;
 using System.Management;
 
 namespace RaldeRel

@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { if (--init == 0) Changed(); }
         internal bool Initializing { get { return init > 0; } }
         internal void Changed() { if (init == 0) Owner?.ApplyProperties(); }
-        internal DXCollection<T> List<T>() { return new DXCollection<T> { Changed = Changed }; }
+        internal DXCollection<T> NewList<T>() { return new DXCollection<T> { Changed = Changed }; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -79,14 +79,14 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
-        public RepositoryItemButtonEdit() { Buttons = List<EditorButton>(); }
+        public RepositoryItemButtonEdit() { Buttons = NewList<EditorButton>(); }
         public DXCollection<EditorButton> Buttons { get; }
         public TextEditStyles TextEditStyle { get { return style; } set { style = value; Changed(); } }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public RepositoryItemComboBox() { Items = List<object>(); }
+        public RepositoryItemComboBox() { Items = NewList<object>(); }
         public DXCollection<object> Items { get; }
     }
 
@@ -115,7 +115,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         int columns;
-        public RepositoryItemRadioGroup() { Items = List<RadioGroupItem>(); }
+        public RepositoryItemRadioGroup() { Items = NewList<RadioGroupItem>(); }
         public DXCollection<RadioGroupItem> Items { get; }
         public int Columns { get { return columns; } set { columns = value; Changed(); } }
     }
