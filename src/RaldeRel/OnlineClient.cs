@@ -59,12 +59,12 @@ namespace RaldeRel
         static int SynChanged<T>(string kind, Func<ServiceDBEntities, DateTime, List<T>> changed)
         {
             DateTime now = DateTime.Now;
-            DateTime last = DateTime.Parse(SystemSettingManager.Get("LastSyn_" + kind, DateTime.MinValue.ToString("s")));
+            var last = new DateTime(long.Parse(SystemSettingManager.Get("LastSyn_" + kind, "0")));
             List<T> rows;
             using (var db = new ServiceDBEntities())
                 rows = changed(db, last);
             int count = rows.Count == 0 ? 0 : Upload(kind, rows);
-            SystemSettingManager.Set("LastSyn_" + kind, now.ToString("s"));
+            SystemSettingManager.Set("LastSyn_" + kind, now.Ticks.ToString());
             return Report(kind, count);
         }
 
