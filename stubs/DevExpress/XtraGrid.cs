@@ -170,6 +170,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void RefreshData() { Bind(); }
+        public void CloseEditor() { if (grid != null && grid.IsCurrentCellInEditMode) grid.EndEdit(); }
 
         public override void BeginInit() { init++; }
         public override void EndInit() { if (--init == 0) Bind(); }
