@@ -161,12 +161,9 @@ namespace RaldeRel
             if (!editor.Check(lblOrderCode, txtOrderCode, lblOrderDt, txtOrderDt, lblWarehouse, cboWarehouse, lblCustomer, cboCustomer))
                 return false;
             var carrier = carriers.FirstOrDefault(c => c.CompanyName == cboShippingCompany.Text);
-            var order = OrderEditor.NewShippingOrder(txtOrderCode.Text, txtOrderDt.DateTime, carrier, txtShippingOrderCode.Text, txtRemark.Text);
-            order.ReceiveCompanyId = customer == null ? (int?)null : customer.CustomerId;
-            order.ReceiveCompany = cboCustomer.Text;
-            order.ReceiveUser = txtCustomerUser.Text;
-            order.ReceiveTel = txtCustomerTel.Text;
-            order.ReceiveAddress = txtCustomerAddress.Text;
+            var order = ShippingOrderManager.NewOrder(carrier == null ? 0 : carrier.CompanyId, txtShippingOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
+                cboCustomer.Text, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
+            order.Remark = txtRemark.Text;
             if (cboOrderUser.Text != "")
                 order.SendUser = cboOrderUser.Text;
             return editor.Save(order, (db, saved) =>

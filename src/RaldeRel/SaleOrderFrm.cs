@@ -84,12 +84,9 @@ namespace RaldeRel
             cboCustomer_TextChanged(cboCustomer, EventArgs.Empty);
             if (!editor.Check(lblOrderCode, txtOrderCode, lblOrderDt, txtOrderDt, lblCustomer, cboCustomer))
                 return false;
-            var order = OrderEditor.NewShippingOrder(txtOrderCode.Text, txtOrderDt.DateTime, null, txtShippingOrderCode.Text, txtRemark.Text);
-            order.ReceiveCompanyId = customer == null ? (int?)null : customer.CustomerId;
-            order.ReceiveCompany = cboCustomer.Text;
-            order.ReceiveUser = txtCustomerUser.Text;
-            order.ReceiveTel = txtCustomerTel.Text;
-            order.ReceiveAddress = txtCustomerAddress.Text;
+            var order = ShippingOrderManager.NewOrder(0, txtShippingOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
+                cboCustomer.Text, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
+            order.Remark = txtRemark.Text;
             if (cboOrderUser.Text != "")
                 order.SendUser = cboOrderUser.Text;
             return editor.Save(order, null);

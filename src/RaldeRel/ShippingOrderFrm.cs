@@ -122,12 +122,9 @@ namespace RaldeRel
                 lblReceiveCompany, cboReceiveCompany, lblReceiveUser, txtReceiveUser, lblReceiveTel, txtReceiveTel, lblReceiveAddress, txtReceiveAddress,
                 lblSendCompany, cboSendCompany, lblSendUser, txtSendUser, lblSendTel, txtSendTel, lblSendAddress, txtSendAddress))
                 return false;
-            var order = OrderEditor.NewShippingOrder(txtOrderCode.Text, txtOrderDt.DateTime, carrier, txtShipOrderCode.Text, txtRemark.Text);
-            order.ReceiveCompanyId = customer == null ? (int?)null : customer.CustomerId;
-            order.ReceiveCompany = cboReceiveCompany.Text;
-            order.ReceiveUser = txtReceiveUser.Text;
-            order.ReceiveTel = txtReceiveTel.Text;
-            order.ReceiveAddress = txtReceiveAddress.Text;
+            var order = ShippingOrderManager.NewOrder(carrier == null ? 0 : carrier.CompanyId, txtShipOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
+                cboReceiveCompany.Text, txtReceiveUser.Text, txtReceiveTel.Text, txtReceiveAddress.Text);
+            order.Remark = txtRemark.Text;
             order.SendCompanyId = warehouse == null ? (int?)null : warehouse.Value;
             order.SendCompany = cboSendCompany.Text;
             order.SendUser = txtSendUser.Text;
@@ -274,18 +271,6 @@ namespace RaldeRel
                 Info(ex.Message);
                 return false;
             }
-        }
-
-        /// <summary>发货单表头：发货方默认为当前用户的店铺</summary>
-        public static TShippingOrder NewShippingOrder(string orderCode, DateTime orderDt, TShippingCompany carrier, string shipOrderCode, string remark)
-        {
-            VUser user = UserManager.CurrentUser;
-            return new TShippingOrder
-            {
-                OrderCode = orderCode, OrderDt = orderDt, CompanyId = carrier == null ? 0 : carrier.CompanyId, CompanyName = carrier == null ? null : carrier.CompanyName,
-                ShipOrderCode = shipOrderCode, SendCompanyId = user.ShopId, SendCompany = user.ShopName, SendUser = user.UserName, SendTel = user.Mobile,
-                ShopId = user.ShopId, IsSend = true, Remark = remark
-            };
         }
 
         /// <summary>新单号：前缀 + 日期 + 当日序号</summary>

@@ -59,7 +59,8 @@ namespace ZalbeRio.BLL
             }
         }
 
-        private static TShippingOrder NewOrder(int companyId, string shipOrderCode, string orderCode, DateTime orderDt, int receiveCompanyId, string receiveCompany, string receiveUser, string receiveTel, string receiveAddress)
+        /// <summary>发货单表头：收货方为给定单位，发货方为当前用户的店铺</summary>
+        public static TShippingOrder NewOrder(int companyId, string shipOrderCode, string orderCode, DateTime orderDt, int? receiveCompanyId, string receiveCompany, string receiveUser, string receiveTel, string receiveAddress)
         {
             VUser user = UserManager.CurrentUser;
             return new TShippingOrder
