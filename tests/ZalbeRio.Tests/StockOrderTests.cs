@@ -54,9 +54,18 @@ namespace ZalbeRio.Tests
             int id2 = CrkOrder(1, 1, "S2");
             Assert.StartsWith("在入库单中含有已入库的产品GUID：G-S2", StockOrderManager.CheckOrder(id2, false).Message);
             Query(db => { db.TStockDetails.Single(s => s.SerialNumber == "S2").StockQuantity = 0; return db.SaveChanges(); });
-            // Rejecting writes nothing new to a stock row already at zero, so the count check fails and all rolls back.
-            Assert.Equal("库存更新失败！", StockOrderManager.CheckOrder(id2, false).Message);
-            Assert.Null(Query(db => db.TCRKOrder.Single(o => o.OrderId == id2).CheckState));
+            Assert.Equal(1, StockOrderManager.CheckOrder(id2, false).Code);
+            Query(db =>
+            {
+                Assert.False(db.TCRKOrder.Single(o => o.OrderId == id2).CheckState);
+                Assert.False(db.TCRKOrderDetails.Single(d => d.OrderId == id2).CheckState);
+                Assert.Equal(0, db.TStockDetails.Single(s => s.SerialNumber == "S2").StockQuantity);
+                return 0;
+            });
+            // A serial listed twice is joined twice but saved once: the counts differ and all rolls back.
+            int id3 = CrkOrder(1, -1, "S3", "S3");
+            Assert.Equal("库存更新失败！", StockOrderManager.CheckOrder(id3, false).Message);
+            Assert.Null(Query(db => db.TCRKOrder.Single(o => o.OrderId == id3).CheckState));
         }
 
         [Fact]

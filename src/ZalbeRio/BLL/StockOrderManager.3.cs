@@ -88,22 +88,24 @@ namespace ZalbeRio.BLL
                                  join t1 in sde.TCRKOrderDetails on t.SerialNumber equals t1.SerialNumber
                                  where t1.OrderId == orderId
                                  select t).ToList();
+                    int changed = items.Count(o => o.StockQuantity != 0);
                     foreach (var o in items)
                     {
                         o.StockQuantity = 0;
                     }
                     n = sde.SaveChanges();
-                    // Each joined stock row should count as one change. If a serial number is
-                    // listed twice in the receipt, the join returns that row twice while
-                    // SaveChanges counts it once, so the counts differ and the whole transaction
-                    // rolls back.
-                    if (n != items.Count())
+                    // Each joined stock row not already at zero should count as one change; rows
+                    // already at zero are not written. If a serial number is listed twice in the
+                    // receipt, the join returns that row twice while SaveChanges counts it once,
+                    // so the counts differ and the whole transaction rolls back.
+                    if (n != changed)
                     {
                         return new ReturnInfo(-1, @"库存更新失败！");
                     }
-
-                    ts.Complete();
                 }
+                // Completed once the context is disposed: Mono refuses to dispose a connection
+                // enlisted in a scope that is already complete.
+                ts.Complete();
             }
             return new ReturnInfo(1, "");
         }
