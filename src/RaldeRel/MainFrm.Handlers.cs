@@ -37,11 +37,11 @@ namespace RaldeRel
             queues = new List<WorkQueue>
             {
                 new WorkQueue { Name = "待报价", Count = OrderHelperManager.GetNotRepairQuoteCount,
-                    List = (shop, size) => OrderHelperManager.GetAllStateList(Shops(shop), new List<int>(), new List<int> { (int)RepairState.RepairQuote }, "", 1, size, out total) },
+                    List = (shop, size) => FirstPage(OrderHelperManager.GetNotRepairQuoteToTable(shop), size) },
                 new WorkQueue { Name = "自修", Count = OrderHelperManager.GetRepairSelfCount,
-                    List = (shop, size) => OrderHelperManager.GetAllStateList(Shops(shop), new List<int>(), new List<int> { (int)RepairState.RepairSelf }, "", 1, size, out total) },
+                    List = (shop, size) => FirstPage(OrderHelperManager.GetRepairSelfToTable(shop), size) },
                 new WorkQueue { Name = "报价确认", Count = OrderHelperManager.GetCustomerQuoteConfirmCount,
-                    List = (shop, size) => OrderHelperManager.GetAllStateList(Shops(shop), new List<int>(), new List<int>(), "", 1, size, out total) },
+                    List = (shop, size) => FirstPage(OrderHelperManager.GetCustomerQuoteConfirmToTable(shop), size) },
                 new WorkQueue { Name = "可送修供应商", Count = OrderHelperManager.GetCanSendSupplierCount,
                     List = (shop, size) => OrderHelperManager.GetCanSendSupplierList((int)CommodityType.Customer, new List<int>(), null, null, "", 1, size, out total) },
                 new WorkQueue { Name = "可供应商返回", Count = OrderHelperManager.GetCanSupplierRetunCount,
@@ -53,6 +53,12 @@ namespace RaldeRel
                 new WorkQueue { Name = "待分配工作", Count = shop => OrderHelperManager.GetNotAssignWorkCount(),
                     List = (shop, size) => OrderHelperManager.GetNotAssignWorkToList(901, 1, size, out total) },
             };
+        }
+
+        /// <summary>队列的第一页，新的在前</summary>
+        private static IList FirstPage(IQueryable<VFullOrderList> rows, int size)
+        {
+            return new PagedList<VFullOrderList>(rows.OrderByDescending(t => t.CreatedDt), 0, size);
         }
 
         private static List<int> Shops(int? shopId)
@@ -83,6 +89,8 @@ namespace RaldeRel
             startFrm = new StartFrm { MdiParent = this };
             startFrm.Show();
             FillNavigation();
+            if (SystemSettingManager.GetInt("NavigationShowMode", 0) == 1)
+                dockNav.Visibility = DevExpress.XtraBars.Docking.DockVisibility.AutoHide;
         }
 
         /// <summary>按菜单表生成功能区：每个主菜单一页，每个分组一组，每个模块一个按钮（Tag 为窗体名）</summary>

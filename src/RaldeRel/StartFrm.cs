@@ -27,6 +27,9 @@ namespace RaldeRel
 
         private void StartFrm_Load(object sender, EventArgs e)
         {
+            // 图片框带背景图菜单，未保存背景时也显示（空白）
+            picMain.Visible = true;
+            picMain.SendToBack();
             string back = SystemSettingManager.Get("BackPicture");
             if (File.Exists(back))
                 SetBackPicture(back);
@@ -212,8 +215,6 @@ namespace RaldeRel
         private void SetBackPicture(string file)
         {
             picMain.Image = Image.FromFile(file);
-            picMain.Visible = true;
-            picMain.SendToBack();
         }
 
         private void ChooseBackPicture()

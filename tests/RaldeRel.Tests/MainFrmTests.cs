@@ -37,6 +37,14 @@ namespace RaldeRel.Tests
             return new MouseEventArgs(button, clicks, rect.X + 5, rect.Y + rect.Height / 2, 0);
         }
 
+        /// <summary>Double-clicks a queue's node and returns the serials of the list tab it opens.</summary>
+        static string[] Listed(MainFrm main, string queue)
+        {
+            Call(main, "treeNavbar_MouseDoubleClick", main, AtNode(main, queue, clicks: 2));
+            var list = main.MdiChildren.OfType<ListFrm>().Last(l => l.Text == queue);
+            return ((IEnumerable)Get<GridControl>(list, "gc").DataSource).Cast<ZalbeRio.Common.VFullOrderList>().Select(r => r.SerialNumber).OrderBy(x => x).ToArray();
+        }
+
         [Fact]
         public void Start_RibbonFromMenus_StartPageFirst_NavigationCounts_StatusBar()
         {
@@ -65,21 +73,28 @@ namespace RaldeRel.Tests
             Save(new TUser { UserId = 2, UserName = "li", ShopId = 2, Enabled = true });
             Item("Q1", next: 20);
             Item("Q2", next: 20, shop: 2, warehouse: 2);
+            Item("R1", state: 40);
+            Item("R2", state: 40);
+            Save(new TUserRepairOrder { SerialNumber = "R2" });
+            Save(new TRepairQuoteConfirmOrder { SerialNumber = "R1" });
             var main = Open();
             Assert.Equal(2, NavCount(main, "待报价"));
             Item("Q3", next: 20);
             Call(main, "treeNavbar_MouseClick", main, AtNode(main, "待报价"));
             Assert.Equal(3, NavCount(main, "待报价"));
+            Assert.Equal(new[] { "Q1", "Q2", "Q3" }, Listed(main, "待报价"));
+            Assert.Equal(1, NavCount(main, "自修"));
+            Assert.Equal(new[] { "R2" }, Listed(main, "自修"));
+            Assert.Equal(1, NavCount(main, "报价确认"));
+            Assert.Equal(new[] { "R1" }, Listed(main, "报价确认"));
             main.Dispose();
 
             Assert.Null(Program.SignIn("li"));
             main = Open();
             Assert.Equal(1, NavCount(main, "待报价"));
+            Assert.Equal(new[] { "Q2" }, Listed(main, "待报价"));
             Item("N1", state: 10);
-            Call(main, "treeNavbar_MouseDoubleClick", main, AtNode(main, "待分配工作", clicks: 2));
-            var list = main.MdiChildren.OfType<ListFrm>().Single();
-            Assert.Equal("待分配工作", list.Text);
-            Assert.Contains("N1", ((IEnumerable)Get<GridControl>(list, "gc").DataSource).Cast<ZalbeRio.Common.VFullOrderList>().Select(r => r.SerialNumber));
+            Assert.Contains("N1", Listed(main, "待分配工作"));
         }
 
         [Fact]
@@ -181,6 +196,7 @@ namespace RaldeRel.Tests
                 main.Show();
                 Pump();
                 var start = main.MdiChildren.OfType<StartFrm>().Single();
+                Assert.True(Get<PictureBox>(start, "picMain").Visible);
                 Call(start, "tmrLoadData_Tick", start, EventArgs.Empty);
                 Assert.Equal(2, Get<PictureBox>(start, "picHelpNumber").Tag);
                 Assert.Equal(0, Get<PictureBox>(start, "picNewsNumber").Tag);

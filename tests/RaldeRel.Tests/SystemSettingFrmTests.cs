@@ -40,6 +40,8 @@ namespace RaldeRel.Tests
             var form = Open(out main);
             Get<SpinEdit>(form, "txtPageSize").Value = 60;
             Get<CheckEdit>(form, "chkAllowMessageSound").Checked = true;
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, Get<DevExpress.XtraBars.Docking.DockPanel>(main, "dockNav").Visibility);
+            Get<ComboBoxEdit>(form, "cboNavigationShowMode").SelectedIndex = 1;
             Get<ComboBoxEdit>(form, "cboSynEnabled").SelectedIndex = 1;
             Get<TextEdit>(form, "txtSynUrl").Text = "http://127.0.0.1:18765/";
             Call(form, "btnUpdate_Click", form, EventArgs.Empty);
@@ -50,6 +52,7 @@ namespace RaldeRel.Tests
             Assert.Equal(60m, Get<SpinEdit>(form, "txtPageSize").Value);
             Assert.True(Get<CheckEdit>(form, "chkAllowMessageSound").Checked);
             Assert.True(SystemSettingManager.GetBool("AllowMessageSound"));
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.AutoHide, Get<DevExpress.XtraBars.Docking.DockPanel>(main, "dockNav").Visibility);
             Assert.Equal(1, Get<ComboBoxEdit>(form, "cboSynEnabled").SelectedIndex);
             for (int i = 0; i < 61; i++)
                 Item("N" + i);

@@ -54,5 +54,25 @@ namespace ZalbeRio.BLL
         {
             return FullOrderList.Where(p => p.CommodityType == 2 && p.StateId == 10);
         }
+
+        /// <summary>待报价：与 GetNotRepairQuoteCount 同条件（下一步为报价），shopId 为 null 时全部店铺</summary>
+        public static IQueryable<VFullOrderList> GetNotRepairQuoteToTable(int? shopId)
+        {
+            return FullOrderList.Where(p => p.NextStateId == 20 && (!shopId.HasValue || p.ShopId == shopId.Value));
+        }
+
+        /// <summary>自修：与 GetRepairSelfCount 同条件（有自修单）</summary>
+        public static IQueryable<VFullOrderList> GetRepairSelfToTable(int? shopId)
+        {
+            var db = DbContextHelper.InsDbContext;
+            return db.VFullOrderList.Where(p => db.TUserRepairOrder.Any(r => r.SerialNumber == p.SerialNumber) && (!shopId.HasValue || p.ShopId == shopId.Value));
+        }
+
+        /// <summary>报价确认：与 GetCustomerQuoteConfirmCount 同条件（有报价确认单）</summary>
+        public static IQueryable<VFullOrderList> GetCustomerQuoteConfirmToTable(int? shopId)
+        {
+            var db = DbContextHelper.InsDbContext;
+            return db.VFullOrderList.Where(p => db.TRepairQuoteConfirmOrder.Any(r => r.SerialNumber == p.SerialNumber) && (!shopId.HasValue || p.ShopId == shopId.Value));
+        }
     }
 }
