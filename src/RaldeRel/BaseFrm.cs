@@ -34,7 +34,7 @@ namespace RaldeRel
     {
         protected void InitToolBar(DevExpress.XtraBars.BarManager manager, DevExpress.XtraBars.Bar bar)
         {
-            var btnSave = new DevExpress.XtraBars.BarButtonItem { Caption = "保存(Ctrl+S)", Name = "btnSave" };
+            var btnSave = new DevExpress.XtraBars.BarButtonItem { Caption = "保存", Name = "btnSave" };
             btnSave.ItemClick += (s, e) => SaveAndRenew();
             manager.Items.Add(btnSave);
             bar.ItemLinks.Add(btnSave);

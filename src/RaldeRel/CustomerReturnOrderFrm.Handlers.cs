@@ -111,11 +111,11 @@ namespace RaldeRel
                 editor.ShowCandidates(Candidates(null), btnNewProduct);
         }
 
-        /// <summary>恰有一个商品的序列号、快捷码或条码等于 code 时加入，多个时列出供选择</summary>
+        /// <summary>恰有一个商品的快捷码或条码等于 code 时加入，多个时列出供选择</summary>
         private void AddByCode(string code)
         {
             var found = Candidates(code);
-            var exact = found.Where(l => l.SerialNumber == code || l.ProductGuid == code || l.BarCode == code).ToList();
+            var exact = found.Where(l => l.ProductGuid == code || l.BarCode == code).ToList();
             if (exact.Count == 1)
                 editor.Add(exact[0]);
             else if (found.Count == 0)
@@ -129,7 +129,7 @@ namespace RaldeRel
         {
             int total;
             var warehouse = warehouses.FirstOrDefault(w => w.Name == cboWarehouse.Text);
-            return OrderHelperManager.GetCanSendCustomerList((OrderReturnType)(-1), UserManager.GetCurrentUserViewShopIdList(), null, null, null, search, 1, OrderEditor.PageSize, out total)
+            return OrderHelperManager.GetCanSendCustomerList((OrderReturnType)(-1), UserManager.GetCurrentUserViewShopIdList(), null, null, null, search, 1, int.MaxValue, out total)
                 .Where(r => warehouse == null || r.WarehouseId == warehouse.Value)
                 .Select(r => new OrderLine { SerialNumber = r.SerialNumber, ProductGuid = r.ProductGuid, ProductName = r.ProductName, BarCode = r.BarCode }).ToList();
         }
@@ -162,7 +162,7 @@ namespace RaldeRel
                 return false;
             var carrier = carriers.FirstOrDefault(c => c.CompanyName == cboShippingCompany.Text);
             var order = ShippingOrderManager.NewOrder(carrier == null ? 0 : carrier.CompanyId, txtShippingOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
-                cboCustomer.Text, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
+                customer == null ? cboCustomer.Text : customer.CustomerName, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
             order.Remark = txtRemark.Text;
             if (cboOrderUser.Text != "")
                 order.SendUser = cboOrderUser.Text;
@@ -176,7 +176,7 @@ namespace RaldeRel
                         throw new InvalidOperationException("商品不能发还客户：" + line.SerialNumber);
                     TRepairState state = RepairStateManager.Get(db, next);
                     ProductStateManager.Update(db, line.SerialNumber, productState.CommodityType, state, (int)RepairState.Finished, null, -1,
-                        carrier == null ? (int?)null : carrier.CompanyId, saved.ShipOrderCode, new StateTag(saved.OrderCode, line.ProductGuid), line.DetailsRemark);
+                        carrier == null ? (int?)null : carrier.CompanyId, saved.ShipOrderCode, new StateTag(saved.OrderCode, line.ProductGuid), productState.Remark);
                     RepairLogManager.AddSystemLog(db, line.SerialNumber, (RepairState)next, ActionType.New, saved.OrderCode);
                 }
             });

@@ -85,7 +85,7 @@ namespace RaldeRel
             if (!editor.Check(lblOrderCode, txtOrderCode, lblOrderDt, txtOrderDt, lblCustomer, cboCustomer))
                 return false;
             var order = ShippingOrderManager.NewOrder(0, txtShippingOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
-                cboCustomer.Text, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
+                customer == null ? cboCustomer.Text : customer.CustomerName, txtCustomerUser.Text, txtCustomerTel.Text, txtCustomerAddress.Text);
             order.Remark = txtRemark.Text;
             if (cboOrderUser.Text != "")
                 order.SendUser = cboOrderUser.Text;

@@ -123,7 +123,7 @@ namespace RaldeRel
                 lblSendCompany, cboSendCompany, lblSendUser, txtSendUser, lblSendTel, txtSendTel, lblSendAddress, txtSendAddress))
                 return false;
             var order = ShippingOrderManager.NewOrder(carrier == null ? 0 : carrier.CompanyId, txtShipOrderCode.Text, txtOrderCode.Text, txtOrderDt.DateTime, customer == null ? (int?)null : customer.CustomerId,
-                cboReceiveCompany.Text, txtReceiveUser.Text, txtReceiveTel.Text, txtReceiveAddress.Text);
+                customer == null ? cboReceiveCompany.Text : customer.CustomerName, txtReceiveUser.Text, txtReceiveTel.Text, txtReceiveAddress.Text);
             order.Remark = txtRemark.Text;
             order.SendCompanyId = warehouse == null ? (int?)null : warehouse.Value;
             order.SendCompany = cboSendCompany.Text;
@@ -175,11 +175,6 @@ namespace RaldeRel
         public BindingList<OrderLine> Lines
         {
             get { return lines; }
-        }
-
-        public static int PageSize
-        {
-            get { return SystemSettingManager.GetInt("PageSize", 50); }
         }
 
         /// <summary>在状态栏（设计时隐藏）显示提示</summary>
@@ -303,7 +298,7 @@ namespace RaldeRel
         public static List<OrderLine> Stock(int warehouseId, int? commodityType)
         {
             int total, quantity;
-            return StockManager.GetStockQueryDetails(new WStockDetails { WarehouseId = warehouseId, CommodityType = commodityType }, 1, PageSize, out total, out quantity)
+            return StockManager.GetStockQueryDetails(new WStockDetails { WarehouseId = warehouseId, CommodityType = commodityType }, 1, int.MaxValue, out total, out quantity)
                 .Select(s => new OrderLine { SerialNumber = s.SerialNumber, ProductGuid = s.ProductGuid, ProductName = s.ProductName, BarCode = s.BarCode }).ToList();
         }
     }

@@ -43,6 +43,13 @@ namespace RaldeRel.Tests
             Get<PopupMenu>(form, "popProduct").ItemLinks.Select(l => l.Item).Single(i => i.Caption.StartsWith(serial + " ")).PerformClick();
         }
 
+        /// <summary>More in-stock own items than one page (PageSize 50), listed ahead of the others.</summary>
+        static void MoreThanAPage(int warehouse)
+        {
+            for (int i = 0; i < 51; i++)
+                Save(new TStockDetails { SerialNumber = "F" + warehouse + "-" + i, ProductId = 5, WarehouseId = warehouse, ShopId = 1, StockQuantity = 1, CommodityType = 1, StockFlag = 1, CreatedDt = DateTime.Now });
+        }
+
         static void Scan(Form form, string code)
         {
             Text(form, "txtBarCode", code);
@@ -56,6 +63,10 @@ namespace RaldeRel.Tests
             Item("C1", next: 85);
             Item("C2", next: 86);
             Item("C3", next: 30);
+            Query(db => { db.TProductState.Single(s => s.SerialNumber == "C1").Remark = "修好待发"; return db.SaveChanges(); });
+            Save(new TWarehouse { WarehouseId = 2, WarehouseName = "W2", ShopId = 1 });
+            for (int i = 0; i < 51; i++)
+                Item("D" + i, next: 85, warehouse: 2);
             var form = Open<CustomerReturnOrderFrm>();
             Assert.Contains("Acme", Get<ComboBoxEdit>(form, "cboCustomer").Properties.Items.Cast<string>());
             Assert.Contains("Shunfeng", Get<ComboBoxEdit>(form, "cboShippingCompany").Properties.Items.Cast<string>());
@@ -67,7 +78,7 @@ namespace RaldeRel.Tests
 
             Text(form, "cboCustomer", "Acme");
             Assert.Equal(new[] { "Wang", "138", "Road 1", "w7" }, new[] { "txtCustomerUser", "txtCustomerTel", "txtCustomerAddress", "txtCustomerWebId" }.Select(b => Text(form, b)));
-            Scan(form, "C1");
+            Pick(form, "C1");
             Text(form, "txtBarCode", "G-C2");
             Call(form, "btnNewProduct_Click", form, EventArgs.Empty);
             Assert.Equal(2, Lines(form));
@@ -84,7 +95,7 @@ namespace RaldeRel.Tests
             Assert.Contains("客户名称 不能为空", Info(form));
             Assert.Equal(0, Query(db => db.TShippingOrder.Count()));
 
-            Text(form, "cboCustomer", "Acme");
+            Text(form, "cboCustomer", "K7");
             string code = Text(form, "txtOrderCode");
             Call(form, "CustomerReturnOrderFrm_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.S));
             Assert.Equal(0, Lines(form));
@@ -96,6 +107,7 @@ namespace RaldeRel.Tests
             Assert.Equal(new[] { 85, 86 }, Query(db => db.TProductState.Where(s => s.SerialNumber == "C1" || s.SerialNumber == "C2").OrderBy(s => s.SerialNumber).Select(s => s.StateId).ToList()));
             Assert.Equal(2, Query(db => db.TProductState.Count(s => s.NextStateId == 199)));
             Assert.Equal(new[] { 85, 86 }, Query(db => db.TRepairLog.OrderBy(l => l.SerialNumber).Select(l => l.StateId).ToList()));
+            Assert.Equal("修好待发", Query(db => db.TProductState.Single(s => s.SerialNumber == "C1").Remark));
         }
 
         [Fact]
@@ -104,6 +116,7 @@ namespace RaldeRel.Tests
             Item("S1", commodity: 1);
             Item("S2", commodity: 1);
             Item("X9", commodity: 2);
+            MoreThanAPage(1);
             var form = Open<SaleOrderFrm>();
             Assert.StartsWith("XS", Text(form, "txtOrderCode"));
             Text(form, "cboCustomer", "K7");
@@ -118,7 +131,7 @@ namespace RaldeRel.Tests
             Text(form, "cboCustomer", "");
             Click(form);
             Assert.Contains("往来客户 不能为空", Info(form));
-            Text(form, "cboCustomer", "Acme");
+            Text(form, "cboCustomer", "K7");
             Click(form);
             var order = Query(db => db.TShippingOrder.Single());
             Assert.Equal(new object[] { 0, "Acme", "138", "admin" }, new object[] { order.CompanyId, order.ReceiveCompany, order.ReceiveTel, order.SendUser });
@@ -132,6 +145,7 @@ namespace RaldeRel.Tests
             Item("H1", commodity: 1, warehouse: 2);
             Item("H2", warehouse: 2);
             Item("H3", warehouse: 2);
+            MoreThanAPage(2);
             var form = Open<ShippingOrderFrm>();
             Assert.Equal("admin", Text(form, "txtSendUser"));
             Text(form, "cboSendCompany", "W2");
@@ -152,13 +166,13 @@ namespace RaldeRel.Tests
             Text(form, "cboReceiveCompany", "");
             Click(form);
             Assert.Contains("收货公司 不能为空", Info(form));
-            Text(form, "cboReceiveCompany", "Acme");
+            Text(form, "cboReceiveCompany", "K7");
             Click(form);
             Assert.Contains("电话 不能为空", Info(form));
             Text(form, "txtSendTel", "0571");
             Click(form);
             var order = Query(db => db.TShippingOrder.Single());
-            Assert.Equal(new object[] { 1, 2, "W2", "Dock 2", "0571", 1 }, new object[] { order.CompanyId, order.SendCompanyId, order.SendCompany, order.SendAddress, order.SendTel, order.ReceiveCompanyId });
+            Assert.Equal(new object[] { 1, 2, "W2", "Dock 2", "0571", 1, "Acme" }, new object[] { order.CompanyId, order.SendCompanyId, order.SendCompany, order.SendAddress, order.SendTel, order.ReceiveCompanyId, order.ReceiveCompany });
             Assert.Equal(new[] { "H1", "H2" }, Query(db => db.TShippingOrderDetails.OrderBy(d => d.DetailsIndex).Select(d => d.SerialNumber).ToList()));
         }
     }
