@@ -42,7 +42,8 @@ namespace RaldeRel.Tests
         {
             Call(main, "treeNavbar_MouseDoubleClick", main, AtNode(main, queue, clicks: 2));
             var list = main.MdiChildren.OfType<ListFrm>().Last(l => l.Text == queue);
-            return ((IEnumerable)Get<GridControl>(list, "gc").DataSource).Cast<ZalbeRio.Common.VFullOrderList>().Select(r => r.SerialNumber).OrderBy(x => x).ToArray();
+            return ((IEnumerable)Get<GridControl>(list, "gc").DataSource).Cast<object>()
+                .Select(r => (string)r.GetType().GetProperty("SerialNumber").GetValue(r)).OrderBy(x => x).ToArray();
         }
 
         [Fact]
@@ -71,12 +72,19 @@ namespace RaldeRel.Tests
             Save(new TShop { ShopId = 2, ShopName = "S2", Enabled = true });
             Save(new TWarehouse { WarehouseId = 2, WarehouseName = "W2", ShopId = 2 });
             Save(new TUser { UserId = 2, UserName = "li", ShopId = 2, Enabled = true });
+            Save(new TUserShopMapping { UserId = 2, ShopId = 2 });
             Item("Q1", next: 20);
             Item("Q2", next: 20, shop: 2, warehouse: 2);
             Item("R1", state: 40);
             Item("R2", state: 40);
             Save(new TUserRepairOrder { SerialNumber = "R2" });
             Save(new TRepairQuoteConfirmOrder { SerialNumber = "R1" });
+            Item("S1", next: 30);
+            foreach (var warehouse in new[] { 1, 2 })
+            {
+                var order = Save(new TSupplierReturnOrder { OrderCode = "SR" + warehouse, InWarehouseId = warehouse, OrderDt = DateTime.Now, CreatedDt = DateTime.Now, UpdatedDt = DateTime.Now });
+                Save(new TSupplierReturnOrderDetails { OrderId = order.OrderId, SerialNumber = "T" + warehouse, StateId = 75, NextStateId = 85 });
+            }
             var main = Open();
             Assert.Equal(2, NavCount(main, "待报价"));
             Item("Q3", next: 20);
@@ -87,12 +95,16 @@ namespace RaldeRel.Tests
             Assert.Equal(new[] { "R2" }, Listed(main, "自修"));
             Assert.Equal(1, NavCount(main, "报价确认"));
             Assert.Equal(new[] { "R1" }, Listed(main, "报价确认"));
+            Assert.Equal(1, NavCount(main, "可送修供应商"));
+            Assert.Equal(new[] { "S1" }, Listed(main, "可送修供应商"));
             main.Dispose();
 
             Assert.Null(Program.SignIn("li"));
             main = Open();
             Assert.Equal(1, NavCount(main, "待报价"));
             Assert.Equal(new[] { "Q2" }, Listed(main, "待报价"));
+            Assert.Equal(1, NavCount(main, "供应商返厂"));
+            Assert.Equal(new[] { "T2" }, Listed(main, "供应商返厂"));
             Item("N1", state: 10);
             Assert.Contains("N1", Listed(main, "待分配工作"));
         }

@@ -92,10 +92,11 @@ namespace ZalbeRio.Tests
             Assert.Equal(1, OrderHelperManager.GetRepairSelfCount(1));
             Assert.Equal(0, OrderHelperManager.GetRepairSelfCount(2));
             Assert.Equal(1, OrderHelperManager.GetCustomerQuoteConfirmCount(2));
-            Assert.Equal(4, OrderHelperManager.GetCanSendSupplierCount());
-            Assert.Equal(2, OrderHelperManager.GetCanSendSupplierCount(2));
+            Assert.Equal(1, OrderHelperManager.GetCanSendSupplierCount());
+            Assert.Equal(1, OrderHelperManager.GetCanSendSupplierCount(2));
             Assert.Equal(1, OrderHelperManager.GetCanSupplierRetunCount(1));
             Assert.Equal(1, OrderHelperManager.GetSupplierReturnCount());
+            Assert.Equal(0, OrderHelperManager.GetSupplierReturnCount(2));
             Assert.Equal(1, OrderHelperManager.GetNotSendCustomerCount());
             Assert.Equal(3, OrderHelperManager.GetNotAssignWorkCount());
         }

@@ -115,8 +115,8 @@ namespace ZalbeRio.BLL
             var warehouseId = UserManager.GetCurrentViewWarehouseIdList();
             var orderList = GetCanSendSupplierList(warehouseId, CommodityType.Customer, string.Empty);
             // A null shopId counts across all shops; otherwise only that shop's customer-goods
-            // orders are counted. Unlike the customer list, this count has no next-state check.
-            var count = orderList.Where(item => shopId == null || item.ShopId == shopId.Value).Count();
+            // orders are counted. As in the customer list, only items whose next step is 30 count.
+            var count = orderList.Where(item => item.NextStateId == 30 && (shopId == null || item.ShopId == shopId.Value)).Count();
             return count;
         }
     }

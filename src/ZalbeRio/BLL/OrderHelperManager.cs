@@ -47,7 +47,8 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
-        /// Counts detail rows whose return order is not deleted; shopId is not applied.
+        /// Counts detail rows whose return order is not deleted; a shopId limits the count to orders
+        /// whose in-warehouse belongs to that shop, null counts every shop.
         /// </summary>
         public static int GetSupplierReturnCount(int? shopId = null)
         {
@@ -60,7 +61,8 @@ namespace ZalbeRio.BLL
                 {
                     d, 
                     o
-                }).Where(t => t.o.Deleted == false)
+                }).Where(t => t.o.Deleted == false && (!shopId.HasValue ||
+                    help.TWarehouse.Any(w => w.WarehouseId == t.o.InWarehouseId && w.ShopId == shopId.Value)))
                 .Select(t => t.d.DetailsId).Count();
 
             return cc;
