@@ -104,6 +104,9 @@ namespace ZalbeRio.Tests
         [Fact]
         public void LookupsByCodeOrSerial()
         {
+            // K10 and K20 come first and hold K1's and K2's codes inside theirs: the lookups match whole codes.
+            Item("K10", next: 30);
+            Item("K20", stock: 0, state: 30, next: 75, supplier: 7);
             Item("K1", next: 30);
             Item("K2", stock: 0, state: 30, next: 75, supplier: 7);
             Item("K3", state: 40);

@@ -143,6 +143,10 @@ namespace ZalbeRio.Tests
             orderId = Add("S2");
             Query(db => { db.TSendSupplierOrder.Single().CheckState = true; return db.SaveChanges(); });
             Assert.Equal("供应商返修单已审核，不能删除！", SendSuppOrderManager.DeleteOrder(orderId).Message);
+            // An unchecked order without lines is deleted too.
+            Query(db => { db.TSendSupplierOrder.Single().CheckState = null; db.TSendSupplierOrderDetails.RemoveRange(db.TSendSupplierOrderDetails); return db.SaveChanges(); });
+            Assert.Equal(1, SendSuppOrderManager.DeleteOrder(orderId).Code);
+            Assert.Equal(0, Query(db => db.TSendSupplierOrder.Count()));
         }
     }
 }

@@ -43,7 +43,8 @@ namespace ZalbeRio.Tests
         public void TrackingSteps_SavedInOrder_ThirtyMinuteRuleAndSigned()
         {
             int orderId = AddShipping();
-            Assert.False(ShippingOrderManager.IsCanGetShippingOrderState(orderId));
+            // Never queried: the first query is allowed.
+            Assert.True(ShippingOrderManager.IsCanGetShippingOrderState(orderId));
             Query(db => { db.TShippingOrder.Single().WayBillUpdateDt = DateTime.Now.AddMinutes(-31); return db.SaveChanges(); });
             Assert.True(ShippingOrderManager.IsCanGetShippingOrderState(orderId));
             Assert.Equal(1, ShippingOrderManager.AddShippingOrderState(orderId, Steps(0, "2026-12-02 10:00", "2026-12-01 09:00")).Code);

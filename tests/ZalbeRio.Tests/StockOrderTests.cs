@@ -52,6 +52,10 @@ namespace ZalbeRio.Tests
             Assert.Equal("该单据已审核，不能重复审核", StockOrderManager.CheckOrder(id, true).Message);
             Assert.Equal(-3, StockOrderManager.CheckOrder(99, true).Code);
             int id2 = CrkOrder(1, 1, "S2");
+            Assert.Equal("单据未审核，不能取消审核！", StockOrderManager.CheckOrder(id2, false).Message);
+            // A stock row already ready changes nothing on approval and does not fail it.
+            Query(db => { db.TStockDetails.Single(s => s.SerialNumber == "S2").ReadyState = true; return db.SaveChanges(); });
+            Assert.Equal(1, StockOrderManager.CheckOrder(id2, true).Code);
             Assert.StartsWith("在入库单中含有已入库的产品GUID：G-S2", StockOrderManager.CheckOrder(id2, false).Message);
             Query(db => { db.TStockDetails.Single(s => s.SerialNumber == "S2").StockQuantity = 0; return db.SaveChanges(); });
             Assert.Equal(1, StockOrderManager.CheckOrder(id2, false).Code);
@@ -64,8 +68,9 @@ namespace ZalbeRio.Tests
             });
             // A serial listed twice is joined twice but saved once: the counts differ and all rolls back.
             int id3 = CrkOrder(1, -1, "S3", "S3");
+            Query(db => { db.TCRKOrder.Single(o => o.OrderId == id3).CheckState = true; return db.SaveChanges(); });
             Assert.Equal("库存更新失败！", StockOrderManager.CheckOrder(id3, false).Message);
-            Assert.Null(Query(db => db.TCRKOrder.Single(o => o.OrderId == id3).CheckState));
+            Assert.True(Query(db => db.TCRKOrder.Single(o => o.OrderId == id3).CheckState));
         }
 
         [Fact]
@@ -76,6 +81,10 @@ namespace ZalbeRio.Tests
             Assert.Equal(0, Query(db => db.TStockDetails.Single().StockFlag));
             Assert.Equal("admin", Query(db => db.TCRKOrder.Single().Checker));
             Assert.Equal("此订单已经审核，不能重复审核", StockOrderManager.CheckOrder(id, true).Message);
+            // Undone, approved and undone again: the stock rows already hold the values, and each step still succeeds.
+            Assert.Equal(1, StockOrderManager.CheckOrder(id, false).Code);
+            Assert.Equal(1, StockOrderManager.CheckOrder(id, true).Code);
+            Assert.Equal(1, StockOrderManager.CheckOrder(id, false).Code);
 
             int id2 = CrkOrder(2, 4, "S2");
             Assert.Equal(1, StockOrderManager.CheckOrder(id2, false).Code);

@@ -133,6 +133,9 @@ namespace ZalbeRio.Tests
                 return 0;
             });
             Assert.Equal("未找到要删除的订单", SuppReturnOrderManager.DeleteOrder(orderId).Message);
+            // An unchecked order without lines is deleted too.
+            Assert.Equal(1, SuppReturnOrderManager.DeleteOrder(Save(Order()).OrderId).Code);
+            Assert.Equal(0, Query(db => db.TSupplierReturnOrder.Count()));
         }
     }
 }

@@ -23,9 +23,8 @@ namespace ZalbeRio.BLL
             query = OrderHelperManager.GetCanSendSupplierToTable();
             query = query.Where(n => n.WarehouseId == warehouseId);
             var model = new { code = code, warehouseId = warehouseId };
-            // Matches the code as a substring of either the product serial or the barcode, and
-            // returns the first such order, so a short code can hit an unintended record.
-            query = query.Where(n => n.ProductGuid.Contains(model.code) || n.BarCode.Contains(model.code));
+            // Matches the whole product serial or the whole barcode.
+            query = query.Where(n => n.ProductGuid == model.code || n.BarCode == model.code);
             return query.FirstOrDefault();
         }
         private static IQueryable<VFullOrderList> GetCanSupplierRetunList(List<int> warehouseId, int? supplierId, CommodityType comType, object search)

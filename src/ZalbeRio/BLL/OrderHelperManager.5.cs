@@ -61,9 +61,8 @@ namespace ZalbeRio.BLL
             tmpList = tmpList.Where(x => x.WarehouseId == warehouseId && (supplierId == null || x.SupplierId == supplierId));
             if (code.HasValue())
             {
-                // Matches substrings, so a short code can match several items; only the first is
-                // returned.
-                tmpList = tmpList.Where(x => x.ProductGuid.Contains(code) || x.BarCode.Contains(code));
+                // Matches the whole product serial or the whole barcode.
+                tmpList = tmpList.Where(x => x.ProductGuid == code || x.BarCode == code);
             }
             return tmpList.FirstOrDefault();
 

@@ -172,9 +172,8 @@ namespace ZalbeRio.BLL
                     context.TSendSupplierOrderDetails.Remove(orderDetail);
                 }
                 var idResult = context.SaveChanges();
-                // When the order has no lines, nothing is saved here. The 0 that comes back is
-                // reported as a failure.
-                if (idResult <= 0)
+                // When the order has no lines, nothing is saved here, and the order is still deleted.
+                if (idResult <= 0 && orderDetailList.Count > 0)
                 {
                     return new ReturnInfo(-1, "保存供应商返修单详细失败！");
                 }
@@ -201,6 +200,8 @@ namespace ZalbeRio.BLL
             {
                 if (trans != null)
                     trans.Dispose();
+                if (context != null)
+                    context.Dispose();
             }
         }
 

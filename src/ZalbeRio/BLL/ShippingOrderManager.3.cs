@@ -194,8 +194,8 @@ namespace ZalbeRio.BLL
 
                 // The refresh time is stored from server time but compared with local time, so
                 // clock drift between the two shifts the window. Stamped at 10:00 by the server, a
-                // query is allowed from 10:30 local time.
-                TimeSpan t1 = now - (DateTime)r.WayBillUpdateDt;
+                // query is allowed from 10:30 local time; never stamped, the first query is allowed.
+                TimeSpan t1 = now - (r.WayBillUpdateDt ?? DateTime.MinValue);
                 if (t1.TotalMinutes >= 30)
                 {
                     return true;

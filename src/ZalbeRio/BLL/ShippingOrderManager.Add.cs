@@ -18,7 +18,6 @@ namespace ZalbeRio.BLL
             order.CompanyName = order.CompanyName ?? context.TShippingCompany.Where(c => c.CompanyId == order.CompanyId).Select(c => c.CompanyName).FirstOrDefault();
             order.CreatedDt = now;
             order.UpdatedDt = now;
-            order.WayBillUpdateDt = now;
             order.CreatedUser = userName;
             order.UpdatedUser = userName;
             context.TShippingOrder.Add(order);

@@ -11,27 +11,31 @@ namespace ZalbeRio.BLL
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetHPMaxQuantity()
 		{
-			ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext();
-			// The current warehouse is read when the query runs, so a null CurrentWarehouse throws
-			// before any database call.
-			var query = newContext.TWarehouse
-				.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
-				.Select(x => new { x.HPAlarmMaxQuantity });
-			// First throws InvalidOperationException when no TWarehouse row matches the current
-			// warehouse id, so the caller must have a valid warehouse selected.
-			int result = query.First().HPAlarmMaxQuantity;
-			return result;
+			using (ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext())
+			{
+				// The current warehouse is read when the query runs, so a null CurrentWarehouse throws
+				// before any database call.
+				var query = newContext.TWarehouse
+					.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
+					.Select(x => new { x.HPAlarmMaxQuantity });
+				// First throws InvalidOperationException when no TWarehouse row matches the current
+				// warehouse id, so the caller must have a valid warehouse selected.
+				int result = query.First().HPAlarmMaxQuantity;
+				return result;
+			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetLPMaxQuantity()
 		{
-			ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext();
-			var query = newContext.TWarehouse
-				.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
-				.Select(x => new { x.LPAlarmMinQuantity });
-			// This returns the low-stock minimum threshold, the LPAlarmMinQuantity column.
-			int result = query.First().LPAlarmMinQuantity;
-			return result;
+			using (ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext())
+			{
+				var query = newContext.TWarehouse
+					.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
+					.Select(x => new { x.LPAlarmMinQuantity });
+				// This returns the low-stock minimum threshold, the LPAlarmMinQuantity column.
+				int result = query.First().LPAlarmMinQuantity;
+				return result;
+			}
 		}
 	}
 }

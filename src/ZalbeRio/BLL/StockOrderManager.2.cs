@@ -80,12 +80,12 @@ namespace ZalbeRio.BLL
                                                            select p).ToList();
                     // Copying StockState into ReadyState is the state change that approval applies
                     // to every stock item whose serial number appears on this order.
+                    int changed = stockDetails.Count(p => p.ReadyState != p.StockState);
                     stockDetails.ForEach(p => { p.ReadyState = p.StockState; });
 
-                    // SaveChanges returns the number of written entries, so this requires every
-                    // matched stock item to have actually changed; an item whose ReadyState
-                    // already equals StockState yields a lower count and fails the approval.
-                    if (stockDetails.Count() != db.SaveChanges())
+                    // SaveChanges returns the number of written entries, which must be the number
+                    // of stock items whose ReadyState differed; items already equal are not written.
+                    if (changed != db.SaveChanges())
                     {
                         return new ReturnInfo(-1, "审核返公司单失败(3)");
                     }

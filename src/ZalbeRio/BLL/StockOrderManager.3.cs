@@ -26,10 +26,10 @@ namespace ZalbeRio.BLL
                 }
                 else
                 {
-                    // Only CheckState == true is rejected. False and null both pass.
-                    if (order.CheckState == true)
+                    // Only an approved receipt (CheckState == true) can be undone.
+                    if (order.CheckState != true)
                     {
-                        return new ReturnInfo(-1, "单据已审核，不能再次入库！");
+                        return new ReturnInfo(-1, "单据未审核，不能取消审核！");
                     }
                 }
 

@@ -88,6 +88,7 @@ namespace ZalbeRio.BLL
                     .Where(c => c.d.OrderId == orderId)
                     .Select(c => c.p)
                     .ToList();
+                int changed = returnValue.Count(item => item.OutQuantity != item.StockQuantity);
                 foreach (var item in returnValue)
                 {
                     // All current stock is marked as outgoing; for example, a StockQuantity of 5
@@ -97,9 +98,9 @@ namespace ZalbeRio.BLL
 
                 //数量检查
                 affectRowChk = db.SaveChanges();
-                // The number of rows saved must equal the number of joined stock rows. If any
-                // stock row is not written, the whole transaction is rolled back.
-                if (affectRowChk != returnValue.Count())
+                // The number of rows saved must equal the number of joined stock rows whose
+                // OutQuantity changed. Otherwise the whole transaction is rolled back.
+                if (affectRowChk != changed)
                 {
                     return new ReturnInfo(-1, "修改失败");
                 }

@@ -54,15 +54,17 @@ namespace ZalbeRio.BLL
                                  join orderDetail in conn.TCRKOrderDetails on
                                  stock.SerialNumber equals orderDetail.SerialNumber
                                  select new { p = stock, d = orderDetail }).Where(t => t.d.OrderId == orderId).Select(t => t.p).ToList();//去库存中找这些此商品的记录
+                int changed = selStocks.Count(stock => stock.StockFlag != 0);
                 foreach (var stock in selStocks)
                 {
                     stock.StockFlag = 0;//设置为不可见
                 }
 
                 count = conn.SaveChanges();
-                // Every matched stock row must be saved. A stock row whose serial number matches
-                // two lines of this order appears twice in the list, so this check then fails.
-                if (count != selStocks.Count())
+                // Every matched stock row that was still visible must be saved. A stock row whose
+                // serial number matches two lines of this order appears twice in the list, so this
+                // check then fails.
+                if (count != changed)
                     return new Common.ReturnInfo(-1, "出库主表和明细表记录更新成功，但库存记录更新失败");
 
                 pp.Complete();

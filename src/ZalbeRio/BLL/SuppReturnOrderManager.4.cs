@@ -164,10 +164,9 @@ namespace ZalbeRio.BLL
                 {
                     context.TSupplierReturnOrderDetails.Remove(l);
                 }
-                // An order with no lines makes no changes here, so it gets this error and is never
-                // deleted.
+                // An order with no lines makes no changes here and goes on to be deleted.
                 int count = context.SaveChanges();
-                if (count <= 0)                
+                if (count <= 0 && list.Count > 0)                
                     return new ReturnInfo(-1, "删除订单明细失败！");
 
                 //删除订单
@@ -188,6 +187,8 @@ namespace ZalbeRio.BLL
                 // every early return and exception.
                 if(_transaction!=null)
                     _transaction.Dispose();               
+                if (context != null)
+                    context.Dispose();
             }
           
         }

@@ -313,7 +313,7 @@ namespace ZalbeRio.Data
         public bool IsSend { get; set; }
         /// <summary>运单状态 0= 无，1=物流签收/揽件，2 = 定单发货</summary>
         public int WayBillStatus { get; set; }
-        public DateTime WayBillUpdateDt { get; set; }
+        public DateTime? WayBillUpdateDt { get; set; }
         public bool Deleted { get; set; }
         public string Remark { get; set; }
         public DateTime CreatedDt { get; set; }

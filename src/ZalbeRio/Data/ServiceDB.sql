@@ -61,7 +61,7 @@ CREATE TABLE qb_ShippingOrder (OrderId INTEGER PRIMARY KEY, OrderCode TEXT, Orde
   ShipOrderCode TEXT, ReceiveCompanyId INTEGER, ReceiveCompany TEXT, ReceiveUser TEXT, ReceiveAddress TEXT, ReceiveAreaCode TEXT, ReceiveTel TEXT,
   SendCompanyId INTEGER, SendCompany TEXT, SendUser TEXT, SendTel TEXT, SendAreaCode TEXT, SendAddress TEXT, TotalMoney DECIMAL NOT NULL DEFAULT 0,
   CheckState BIT, CheckUser TEXT, CheckDt DATETIME, ShopId INTEGER NOT NULL, IsSend BIT NOT NULL DEFAULT 0, WayBillStatus INTEGER NOT NULL DEFAULT 0,
-  WayBillUpdateDt DATETIME NOT NULL, Deleted BIT NOT NULL DEFAULT 0, Remark TEXT, CreatedDt DATETIME NOT NULL, UpdatedDt DATETIME NOT NULL,
+  WayBillUpdateDt DATETIME, Deleted BIT NOT NULL DEFAULT 0, Remark TEXT, CreatedDt DATETIME NOT NULL, UpdatedDt DATETIME NOT NULL,
   CreatedUser TEXT, UpdatedUser TEXT);
 CREATE TABLE qb_ShippingOrderDetails (DetailsId INTEGER PRIMARY KEY, OrderId INTEGER NOT NULL, DetailsIndex INTEGER NOT NULL, SerialNumber TEXT,
   CheckState BIT, DetailsRemark TEXT);
