@@ -13,7 +13,7 @@ namespace ZalbeRio.BLL
             return DateTime.Now;
         }
 
-        public static object CreateNewContext()
+        public static ServiceDBEntities CreateNewContext()
         {
             return new ServiceDBEntities();
         }
@@ -26,15 +26,9 @@ namespace ZalbeRio.BLL
             get { return DbContextHelper.InsDbContext; }
         }
 
-        protected static object CreateDB()
+        protected static ServiceDBEntities CreateDB()
         {
             return new ServiceDBEntities();
-        }
-
-        /// <summary>当前操作用户名</summary>
-        protected static string Context
-        {
-            get { return UserManager.CurrentUser.UserName; }
         }
 
         /// <summary>已删除的单据不能再操作</summary>

@@ -11,7 +11,7 @@ namespace ZalbeRio.BLL
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetHPMaxQuantity()
 		{
-			using (ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext())
+			using (ServiceDBEntities newContext = StockManager.CreateNewContext())
 			{
 				// The current warehouse is read when the query runs, so a null CurrentWarehouse throws
 				// before any database call.
@@ -27,7 +27,7 @@ namespace ZalbeRio.BLL
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetLPMaxQuantity()
 		{
-			using (ServiceDBEntities newContext = (ServiceDBEntities)StockManager.CreateNewContext())
+			using (ServiceDBEntities newContext = StockManager.CreateNewContext())
 			{
 				var query = newContext.TWarehouse
 					.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)

@@ -62,7 +62,7 @@ namespace ZalbeRio.BLL
                                  select t).FirstOrDefault();
                     order.CheckState = false;
                     order.CheckDt = DateTime.Now;
-                    order.OpCode = BLLCommon.UserToken.UserName;
+                    order.OpCode = UserManager.CurrentUser.UserName;
                     int n = sde.SaveChanges();
                     // Zero saved rows means the header update did not persist. Returning here
                     // leaves the scope incomplete, so nothing is written.

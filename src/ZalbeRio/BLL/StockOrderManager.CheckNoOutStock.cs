@@ -16,7 +16,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         private static ReturnInfo CheckNoOutStock(int orderId)
         {
-            var db = (ServiceDBEntities)CreateDB();
+            var db = CreateDB();
 
             //出库单
             TCRKOrder o = db.TCRKOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
@@ -61,7 +61,7 @@ namespace ZalbeRio.BLL
                 //修改出库检查状态
                 stockOrder.CheckState = false;
                 stockOrder.CheckDt = DateTime.Now;
-                stockOrder.SetLastContext(Context);
+                stockOrder.SetLastUpdate(UserManager.CurrentUser.UserName);
                 affectRowChk = db.SaveChanges();
                 if (affectRowChk <= 0)
                 {

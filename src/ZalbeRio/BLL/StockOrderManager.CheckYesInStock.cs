@@ -53,7 +53,7 @@ namespace ZalbeRio.BLL
                     order.CheckState = true;
                     //订单主表有修改
                     order.CheckDt = DateTime.Now;
-                    order.CheckMan = UserInfo.UserId();
+                    order.CheckMan = UserManager.CurrentUser.UserId;
                     if (db.SaveChanges() <= 0)
                     {
                         return new ReturnInfo(-1, "审核返公司单失败(1)");

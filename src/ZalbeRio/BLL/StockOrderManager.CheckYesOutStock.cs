@@ -30,7 +30,7 @@ namespace ZalbeRio.BLL
                 order = conn.TCRKOrder.Where(t => t.OrderId == orderId).FirstOrDefault();
                 order.CheckState = true;
                 order.CheckDt = DateTime.Now;
-                order.Checker = Common.SysInfo.CurrentUser.UserName;
+                order.Checker = UserManager.CurrentUser.UserName;
 
                 int count = conn.SaveChanges();
                 // Returning before Complete disposes the scope without committing, which rolls

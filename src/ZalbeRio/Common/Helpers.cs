@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Entity.Validation;
 using System.Linq;
-using ZalbeRio.BLL;
-using ZalbeRio.Data;
 
 namespace ZalbeRio.Common
 {
@@ -132,30 +130,6 @@ namespace ZalbeRio.Common
         public override string ToString()
         {
             return OrderCode + "/" + ProductGuid;
-        }
-    }
-
-    public static class SysInfo
-    {
-        public static VUser CurrentUser
-        {
-            get { return UserManager.CurrentUser; }
-        }
-    }
-
-    public static class BLLCommon
-    {
-        public static VUser UserToken
-        {
-            get { return UserManager.CurrentUser; }
-        }
-    }
-
-    public static class UserInfo
-    {
-        public static int UserId()
-        {
-            return UserManager.CurrentUser.UserId;
         }
     }
 }

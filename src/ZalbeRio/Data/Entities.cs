@@ -37,7 +37,7 @@ namespace ZalbeRio.Data
         public string UpdatedUser { get; set; }
 
         /// <summary>记下最后操作的用户和时间</summary>
-        public void SetLastContext(string userName)
+        public void SetLastUpdate(string userName)
         {
             UpdatedUser = userName;
             UpdatedDt = DateTime.Now;
