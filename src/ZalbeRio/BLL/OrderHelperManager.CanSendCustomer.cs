@@ -14,13 +14,9 @@ namespace ZalbeRio.BLL
         #region 订单拒收管理
         private static IQueryable<VFullOrderList> GetCanSendCustomerList(List<int> shopId,
                                                                     List<int> customerAreaId, DateTime? startDt,
-                                                                    DateTime? endDt, object search)
+                                                                    DateTime? endDt, string searchText)
         {
-            IQueryable<VFullOrderList> data = null;
-            // The search argument must be a string or null, or this cast throws.
-            string searchText = (string)search;
-            
-            data = GetCanSendCustomerToTable();
+            IQueryable<VFullOrderList> data = GetCanSendCustomerToTable();
             if (shopId != null && shopId.Count > 0)
                 data = data.Where(p => shopId.Contains(p.ShopId));
             if (customerAreaId != null && customerAreaId.Count > 0)
@@ -60,8 +56,7 @@ namespace ZalbeRio.BLL
                                                                     DateTime? endDt, string search, int pageIndex, int pageSize,
                                                                     out int totalCount)
         {
-            IQueryable<VFullOrderList> data = null;
-            data = GetCanSendCustomerList(shopId, customerAreaId, startDt, endDt, search);
+            IQueryable<VFullOrderList> data = GetCanSendCustomerList(shopId, customerAreaId, startDt, endDt, search);
             // Filters by next state per return type; any other value, including unlisted ones,
             // adds no filter and lists all three kinds together.
             switch (returnType)

@@ -13,11 +13,8 @@ namespace ZalbeRio.BLL
         /// goods type, optional text match. Nothing runs here; callers add filters, sorting and
         /// paging before it executes.
         /// </summary>
-        private static IQueryable<VFullOrderList> GetCanSendSupplierList(List<int> warehouseId, CommodityType comType, object search)
+        private static IQueryable<VFullOrderList> GetCanSendSupplierList(List<int> warehouseId, CommodityType comType, string searchText)
         {
-            // The cast assumes search is a string or null; any other type throws here.
-            var searchText = (string)search;
-
             #region 第一步：先找出优先处理的单据(暂时)
 
             var orderList = GetCanSendSupplierToTable();

@@ -27,14 +27,10 @@ namespace ZalbeRio.BLL
             query = query.Where(n => n.ProductGuid == model.code || n.BarCode == model.code);
             return query.FirstOrDefault();
         }
-        private static IQueryable<VFullOrderList> GetCanSupplierRetunList(List<int> warehouseId, int? supplierId, CommodityType comType, object search)
+        private static IQueryable<VFullOrderList> GetCanSupplierRetunList(List<int> warehouseId, int? supplierId, CommodityType comType, string keyword)
         {
-            IQueryable<VFullOrderList> query;
-            // The search object is cast directly to string; a non-string argument throws
-            // InvalidCastException, while null passes through and skips the keyword filter.
-            string keyword = (string)search;
-
-            query = OrderHelperManager.GetCanSupplierRetunToTable();
+            // A null keyword skips the keyword filter.
+            IQueryable<VFullOrderList> query = OrderHelperManager.GetCanSupplierRetunToTable();
 
             // Takes a list of warehouses so one query can span several; an empty list returns no
             // rows.

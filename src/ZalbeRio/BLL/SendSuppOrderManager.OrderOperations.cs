@@ -16,11 +16,11 @@ namespace ZalbeRio.BLL
         /// total, product state and log. It stops at the first failed step and returns -1 with a
         /// message, so later details are not processed.
         /// </summary>
-        private static ReturnInfo AddOrderDetails(object context, object order, List<VSendSupplierOrderDetails> details)
+        private static ReturnInfo AddOrderDetails(ServiceDBEntities context, TSendSupplierOrder order, List<VSendSupplierOrderDetails> details)
         {
             try
             {
-                TRepairState repairState = RepairStateManager.Get(context as ServiceDBEntities, CurrentState.GetValue());
+                TRepairState repairState = RepairStateManager.Get(context, CurrentState.GetValue());
                 // Line numbers start at 1 and follow the order of the details list.
                 int detailIndex = 1;
                 foreach (var detail in details)
@@ -28,11 +28,11 @@ namespace ZalbeRio.BLL
                     // Counts the existing lines for this serial number before this one is added,
                     // so a first send gets 1. With two earlier lines the value is 3. This must run
                     // before the SaveChanges below, or the new row would be counted too.
-                    int sendTimes = (context as ServiceDBEntities).TSendSupplierOrderDetails.Where(s => s.SerialNumber == detail.SerialNumber).Count() + 1;
+                    int sendTimes = context.TSendSupplierOrderDetails.Where(s => s.SerialNumber == detail.SerialNumber).Count() + 1;
 
-                    TSendSupplierOrderDetails sendSupplierOrderDetails = (context as ServiceDBEntities).TSendSupplierOrderDetails.Create();
+                    TSendSupplierOrderDetails sendSupplierOrderDetails = context.TSendSupplierOrderDetails.Create();
                     sendSupplierOrderDetails.SerialNumber = detail.SerialNumber;
-                    sendSupplierOrderDetails.OrderId = (order as TSendSupplierOrder).OrderId;
+                    sendSupplierOrderDetails.OrderId = order.OrderId;
                     sendSupplierOrderDetails.DetailsIndex = detailIndex;
                     sendSupplierOrderDetails.CheckState = null;
                     sendSupplierOrderDetails.Deleted = false;
@@ -52,9 +52,9 @@ namespace ZalbeRio.BLL
                     // result.
                     sendSupplierOrderDetails.NextStateId = detail.NextStateId.Value;
 
-                    (context as ServiceDBEntities).TSendSupplierOrderDetails.Add(sendSupplierOrderDetails);
+                    context.TSendSupplierOrderDetails.Add(sendSupplierOrderDetails);
                     // Saves each line on its own. Exactly one inserted row is expected.
-                    int result = (context as DbContext).SaveChanges();
+                    int result = context.SaveChanges();
                     if (result != 1)
                     {
                         return new ReturnInfo(-1, "保存供应商送修单详细失败！");
@@ -63,37 +63,37 @@ namespace ZalbeRio.BLL
                     {
                         // Only the first stock row for the serial is updated. A missing stock row
                         // is not treated as an error.
-                        var stock = (context as ServiceDBEntities).TStockDetails.Where(s => s.SerialNumber == detail.SerialNumber).FirstOrDefault();
+                        var stock = context.TStockDetails.Where(s => s.SerialNumber == detail.SerialNumber).FirstOrDefault();
                         if (stock != null)
                         {
                             stock.SendTimes = sendTimes;
                             stock.BuyDt = detail.BuyDt;
-                            (context as DbContext).SaveChanges();
+                            context.SaveChanges();
                         }
                     }
 
-                    ReturnInfo pfResult = ProductFeeManager.AddFeeTotal(context as ServiceDBEntities, ObjectType.Supplier, (order as TSendSupplierOrder).SupplierId, detail.SerialNumber);
+                    ReturnInfo pfResult = ProductFeeManager.AddFeeTotal(context, ObjectType.Supplier, order.SupplierId, detail.SerialNumber);
                     if (pfResult.Code != 1)
                     {
                         return new ReturnInfo(-1, "保存商品费用总表失败！");
                     }
 
-                    StateTag stateTag = new StateTag((order as TSendSupplierOrder).OrderCode, detail.ProductGuid);
+                    StateTag stateTag = new StateTag(order.OrderCode, detail.ProductGuid);
                     string shippingCompanyText = string.Empty;
                     // The shipping company is looked up only for a positive id.
-                    if ((order as TSendSupplierOrder).ShippingCompanyId.HasValue && (order as TSendSupplierOrder).ShippingCompanyId > 0)
+                    if (order.ShippingCompanyId.HasValue && order.ShippingCompanyId > 0)
                     {
-                        TShippingCompany shipping = ShippingManager.Get((order as TSendSupplierOrder).ShippingCompanyId.Value);
+                        TShippingCompany shipping = ShippingManager.Get(order.ShippingCompanyId.Value);
                         if (shipping != null)
                             shippingCompanyText = shipping.CompanyName;
                     }
                     // Product state is updated only for customer commodities.
                     if (detail.CommodityType == CommodityType.Customer.GetValue())
                     {
-                        ProductStateManager.Update(context as ServiceDBEntities, detail.SerialNumber, detail.CommodityType, repairState, detail.NextStateId, detail.PlanCompleteDt, -1, (order as TSendSupplierOrder).ShippingCompanyId, (order as TSendSupplierOrder).ShippingOrderCode, stateTag, "");
+                        ProductStateManager.Update(context, detail.SerialNumber, detail.CommodityType, repairState, detail.NextStateId, detail.PlanCompleteDt, -1, order.ShippingCompanyId, order.ShippingOrderCode, stateTag, "");
                     }
 
-                    RepairLogManager.AddSystemLog(context as ServiceDBEntities, detail.SerialNumber, CurrentState, ActionType.New, "");
+                    RepairLogManager.AddSystemLog(context, detail.SerialNumber, CurrentState, ActionType.New, "");
                     detailIndex++;
                 }
 

@@ -136,19 +136,19 @@ namespace ZalbeRio.BLL
         /// <param name="orderId"></param>
         /// <param name="check"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void UpdateShippingOrderState(object context, int orderId, bool check)
+        private static void UpdateShippingOrderState(ServiceDBEntities context, int orderId, bool check)
         {
             TShippingOrder r;
 
             // With check false this method writes nothing, so the status is never reset to 0 here.
             if (check)
             {
-                r = ((ServiceDBEntities)context).TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+                r = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
                 if (r != null)
                 {
                     //运单状态 0= 无，1=物流签收/揽件，2 = 定单发货   
                     r.WayBillStatus = check==true?1:0;
-                    ((ServiceDBEntities)context).SaveChanges();
+                    context.SaveChanges();
                 }
             }
         }
@@ -159,15 +159,15 @@ namespace ZalbeRio.BLL
         /// <param name="context"></param>
         /// <param name="orderId"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void UpdateShippingOrderUpdateDt(object context, int orderId)
+        private static void UpdateShippingOrderUpdateDt(ServiceDBEntities context, int orderId)
         {
             TShippingOrder r;
 
-            r = ((ServiceDBEntities)context).TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+            r = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
             if (r != null)
             {
                 r.WayBillUpdateDt = GetServerDateTime();
-                ((ServiceDBEntities)context).SaveChanges();
+                context.SaveChanges();
             }
         }
 

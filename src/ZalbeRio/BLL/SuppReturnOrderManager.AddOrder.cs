@@ -14,13 +14,12 @@ namespace ZalbeRio.BLL
     {
         public static VSupplierReturnOrderList GetList(string serialNumber)
         {
-            IQueryable<VSupplierReturnOrderList> query = OrderListQuery.Where<VSupplierReturnOrderList>(p => p.SerialNumber == serialNumber);
-            return query.FirstOrDefault<VSupplierReturnOrderList>();
+            return OrderListQuery.Where(p => p.SerialNumber == serialNumber).FirstOrDefault();
         }
 
         public static List<VSupplierReturnOrderDetails> GetDetails(int orderId)
         {
-            return OrderDetailsQuery.Where<VSupplierReturnOrderDetails>(p => p.OrderId == orderId).ToList<VSupplierReturnOrderDetails>();
+            return OrderDetailsQuery.Where(p => p.OrderId == orderId).ToList();
         }
 
         /// <summary>

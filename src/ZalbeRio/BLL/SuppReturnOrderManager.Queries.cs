@@ -39,7 +39,7 @@ namespace ZalbeRio.BLL {
                 var eDt = endDt.Value.GetEndDateTime();
                 query = query.Where(x => x.OrderDt <= eDt);
             }
-            if (StrExt.HasValue((object)stateId)) {
+            if (StrExt.HasValue(stateId)) {
                 // A null or zero state means all states.
                 if (stateId.GetValueOrDefault(0) > 0) {
                     query = query.Where(x => x.StateId == stateId);

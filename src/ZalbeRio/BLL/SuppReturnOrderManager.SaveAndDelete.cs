@@ -24,10 +24,8 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 把用户填写的订单明细保存到数据库中
         /// </summary>
-        private static ReturnInfo AddOrderDetails(object contextObject, object orderObject, List<VSupplierReturnOrderDetails> details)
+        private static ReturnInfo AddOrderDetails(ServiceDBEntities context, TSupplierReturnOrder order, List<VSupplierReturnOrderDetails> details)
         {
-            ServiceDBEntities context = (ServiceDBEntities)contextObject;
-            TSupplierReturnOrder order = (TSupplierReturnOrder)orderObject;
             // Line numbers within the order start at 1 and only advance after a line fully
             // succeeds.
             int detailsIndex = 1;
