@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Runtime.CompilerServices;
 using System.Transactions;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
@@ -15,7 +14,6 @@ namespace ZalbeRio.BLL
         /// Finds an order's carrier through its shipping-order row; returns null when the order has
         /// no such row or no matching company.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static TShippingCompany GetShippingComapany(int orderId)
         {
             ServiceDBEntities context;
@@ -32,7 +30,6 @@ namespace ZalbeRio.BLL
         /// </summary>
         /// <param name="orderId"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<TShippingOrderStatus> GetShippingOrderStateList(int orderId, bool orderby = true)
         {
             ServiceDBEntities context = ZalbeRio.Data.DbContextHelper.InsDbContext;
@@ -55,7 +52,6 @@ namespace ZalbeRio.BLL
         /// <param name="orderId"></param>
         /// <param name="data"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ReturnInfo AddShippingOrderState(int orderId, ZalbeRio.KuaiDi.ExpressStack<ZalbeRio.KuaiDi.Data> data)
         {
             DateTime dt;
@@ -135,7 +131,6 @@ namespace ZalbeRio.BLL
         /// <param name="context"></param>
         /// <param name="orderId"></param>
         /// <param name="check"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void UpdateShippingOrderState(ServiceDBEntities context, int orderId, bool check)
         {
             TShippingOrder r;
@@ -158,7 +153,6 @@ namespace ZalbeRio.BLL
         /// </summary>
         /// <param name="context"></param>
         /// <param name="orderId"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void UpdateShippingOrderUpdateDt(ServiceDBEntities context, int orderId)
         {
             TShippingOrder r;
@@ -176,7 +170,6 @@ namespace ZalbeRio.BLL
         /// </summary>
         /// <param name="orderId"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsCanGetShippingOrderState(int orderId)
         {
             ServiceDBEntities context;

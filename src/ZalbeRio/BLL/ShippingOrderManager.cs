@@ -1,7 +1,6 @@
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace ZalbeRio.BLL
 {
@@ -15,7 +14,6 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static IQueryable<VShippingOrderList> OrderListQuery
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 // The query is only built here and runs against this context when it is

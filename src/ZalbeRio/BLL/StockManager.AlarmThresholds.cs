@@ -8,7 +8,6 @@ namespace ZalbeRio.BLL
 {
 	public partial class StockManager:BaseManager
 	{
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetHPMaxQuantity()
 		{
 			using (ServiceDBEntities newContext = StockManager.CreateNewContext())
@@ -24,7 +23,6 @@ namespace ZalbeRio.BLL
 				return result;
 			}
 		}
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int GetLPMaxQuantity()
 		{
 			using (ServiceDBEntities newContext = StockManager.CreateNewContext())

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
 using System.Linq.Expressions;
-using System.Runtime.CompilerServices;
 using System.Transactions;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
@@ -21,7 +20,6 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 审核返公司单
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static ReturnInfo CheckYesInStock(int orderId)
         {
 
