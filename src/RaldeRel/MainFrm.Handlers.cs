@@ -44,8 +44,8 @@ namespace RaldeRel
                     List = (shop, size) => FirstPage(OrderHelperManager.GetCustomerQuoteConfirmToTable(shop), size) },
                 new WorkQueue { Name = "可送修供应商", Count = OrderHelperManager.GetCanSendSupplierCount,
                     List = (shop, size) => OrderHelperManager.GetCanSendSupplierList((int)CommodityType.Customer, new List<int>(), null, null, "", 1, size, out total) },
-                new WorkQueue { Name = "可供应商返回", Count = OrderHelperManager.GetCanSupplierRetunCount,
-                    List = (shop, size) => OrderHelperManager.GetCanSupplierRetunList(Shops(shop), new List<int>(), null, null, "", 1, size, out total) },
+                new WorkQueue { Name = "可供应商返回", Count = OrderHelperManager.GetCanSupplierReturnCount,
+                    List = (shop, size) => OrderHelperManager.GetCanSupplierReturnList(Shops(shop), new List<int>(), null, null, "", 1, size, out total) },
                 new WorkQueue { Name = "供应商返厂", Count = OrderHelperManager.GetSupplierReturnCount,
                     List = (shop, size) => SuppReturnOrderManager.GetQueryList(Shops(shop), new List<int>(), null, null, null, "", 1, size, out total) },
                 new WorkQueue { Name = "待发还客户", Count = shop => OrderHelperManager.GetNotSendCustomerCount(),
@@ -310,7 +310,7 @@ namespace RaldeRel
             decimal money;
             int warehouseId = UserManager.CurrentWarehouse.WarehouseId;
             var high = StockManager.GetStockQueryList(new WStock { WarehouseId = warehouseId, MinQuantity = StockManager.GetHPMaxQuantity() + 1 }, 1, pageSize, out total, out quantity, out money);
-            var low = StockManager.GetStockQueryList(new WStock { WarehouseId = warehouseId, MaxQuantity = StockManager.GetLPMaxQuantity() - 1 }, 1, pageSize, out total, out quantity, out money);
+            var low = StockManager.GetStockQueryList(new WStock { WarehouseId = warehouseId, MaxQuantity = StockManager.GetLPMinQuantity() - 1 }, 1, pageSize, out total, out quantity, out money);
             return high.Concat(low).ToList();
         }
 

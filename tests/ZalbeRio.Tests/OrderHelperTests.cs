@@ -53,9 +53,9 @@ namespace ZalbeRio.Tests
             Assert.Equal(new[] { "SUP" }, OrderHelperManager.GetCanSendSupplierList((int)CommodityType.Customer, None, null, null, "", 1, 10, out total).Select(r => r.SerialNumber));
             Assert.Equal(new[] { "OWN" }, OrderHelperManager.GetCanSendSupplierList(1, CommodityType.Own, "", 1, 10, out total).Select(r => r.SerialNumber));
             Assert.Equal(6, OrderHelperManager.GetCanSendSupplierList(1, CommodityType.All, null, 1, 10, out total).Count);
-            Assert.Equal("RET", OrderHelperManager.GetCanSupplierRetunList(OrderReturnType.Exchanged, 1, null, CommodityType.All, "", 1, 10, out total).Single().SerialNumber);
-            Assert.Empty(OrderHelperManager.GetCanSupplierRetunList(OrderReturnType.Return, 1, null, CommodityType.All, "", 1, 10, out total));
-            Assert.Equal("RET", OrderHelperManager.GetCanSupplierRetunList(None, None, DateTime.Today, DateTime.Today, "", 1, 10, out total).Single().SerialNumber);
+            Assert.Equal("RET", OrderHelperManager.GetCanSupplierReturnList(OrderReturnType.Exchanged, 1, null, CommodityType.All, "", 1, 10, out total).Single().SerialNumber);
+            Assert.Empty(OrderHelperManager.GetCanSupplierReturnList(OrderReturnType.Return, 1, null, CommodityType.All, "", 1, 10, out total));
+            Assert.Equal("RET", OrderHelperManager.GetCanSupplierReturnList(None, None, DateTime.Today, DateTime.Today, "", 1, 10, out total).Single().SerialNumber);
             Assert.Equal("CUS", OrderHelperManager.GetCanSendCustomerList(OrderReturnType.Exchanged, None, None, null, null, "", 1, 10, out total).Single().SerialNumber);
             Assert.Empty(OrderHelperManager.GetCanSendCustomerList(OrderReturnType.Default, None, None, null, null, "", 1, 10, out total));
             Assert.Equal("NSC", OrderHelperManager.GetNotSendCustomerList(1, 10, out total).Single().SerialNumber);
@@ -94,7 +94,7 @@ namespace ZalbeRio.Tests
             Assert.Equal(1, OrderHelperManager.GetCustomerQuoteConfirmCount(2));
             Assert.Equal(1, OrderHelperManager.GetCanSendSupplierCount());
             Assert.Equal(1, OrderHelperManager.GetCanSendSupplierCount(2));
-            Assert.Equal(1, OrderHelperManager.GetCanSupplierRetunCount(1));
+            Assert.Equal(1, OrderHelperManager.GetCanSupplierReturnCount(1));
             Assert.Equal(1, OrderHelperManager.GetSupplierReturnCount());
             Assert.Equal(0, OrderHelperManager.GetSupplierReturnCount(2));
             Assert.Equal(1, OrderHelperManager.GetNotSendCustomerCount());
@@ -113,9 +113,9 @@ namespace ZalbeRio.Tests
             Assert.Equal("K1", OrderHelperManager.GetCanSendSupplierByCode(1, "B-K1").SerialNumber);
             Assert.Null(OrderHelperManager.GetCanSendSupplierByCode(1, ""));
             Assert.Null(OrderHelperManager.GetCanSendSupplierByCode(2, "G-K1"));
-            Assert.Equal("K2", OrderHelperManager.GetCanSupplierRetunByCode(1, 7, "G-K2").SerialNumber);
-            Assert.Null(OrderHelperManager.GetCanSupplierRetunByCode(1, 8, "G-K2"));
-            Assert.Null(OrderHelperManager.GetCanSupplierRetunByCode(1, null, null));
+            Assert.Equal("K2", OrderHelperManager.GetCanSupplierReturnByCode(1, 7, "G-K2").SerialNumber);
+            Assert.Null(OrderHelperManager.GetCanSupplierReturnByCode(1, 8, "G-K2"));
+            Assert.Null(OrderHelperManager.GetCanSupplierReturnByCode(1, null, null));
             Assert.Equal("K3", OrderHelperManager.GetCanRepairSelfBySerialNumber("K3").SerialNumber);
             Assert.Null(OrderHelperManager.GetCanRepairSelfBySerialNumber("K1"));
         }

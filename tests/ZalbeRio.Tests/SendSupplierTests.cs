@@ -110,7 +110,7 @@ namespace ZalbeRio.Tests
             Assert.Single(SendSuppOrderManager.GetQueryList(None, None, DateTime.Today, DateTime.Today, "Acme", 1, 10, out total));
             Assert.Empty(SendSuppOrderManager.GetQueryList(None, None, null, null, "nobody", 1, 10, out total));
             Assert.Equal("S1", SendSuppOrderManager.GetProductByGuidOrBarCode("B-S1").SerialNumber);
-            Assert.Null(SendSuppOrderManager.GetCanSupplierRetunProduct(""));
+            Assert.Null(SendSuppOrderManager.GetCanSupplierReturnProduct(""));
             // Returnable: both checks passed, no stock left, next step still "send to supplier".
             Query(db =>
             {
@@ -119,9 +119,9 @@ namespace ZalbeRio.Tests
                 db.TSendSupplierOrder.Single().CheckState = true;
                 return db.SaveChanges();
             });
-            Assert.Equal(orderId, SendSuppOrderManager.GetCanSupplierRetunList(1).Single().OrderId);
-            Assert.Equal("Acme", SendSuppOrderManager.GetCanSupplierRetunProduct("G-S1").Single().ObjectName);
-            Assert.Empty(SendSuppOrderManager.GetCanSupplierRetunList(1, 4));
+            Assert.Equal(orderId, SendSuppOrderManager.GetCanSupplierReturnList(1).Single().OrderId);
+            Assert.Equal("Acme", SendSuppOrderManager.GetCanSupplierReturnProduct("G-S1").Single().ObjectName);
+            Assert.Empty(SendSuppOrderManager.GetCanSupplierReturnList(1, 4));
         }
 
         [Fact]

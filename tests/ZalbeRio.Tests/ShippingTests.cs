@@ -35,8 +35,8 @@ namespace ZalbeRio.Tests
             Assert.Equal("SF", header.CompanyName);
             Assert.Equal("admin", header.CreatedUser);
             Assert.Equal("P-S2", ShippingOrderManager.OrderDetailsQuery.Single(d => d.SerialNumber == "S2").ProductName);
-            Assert.Equal("sf", ShippingOrderManager.GetShippingComapany(orderId).CompanyCode);
-            Assert.Null(ShippingOrderManager.GetShippingComapany(orderId + 1));
+            Assert.Equal("sf", ShippingOrderManager.GetShippingCompany(orderId).CompanyCode);
+            Assert.Null(ShippingOrderManager.GetShippingCompany(orderId + 1));
         }
 
         [Fact]

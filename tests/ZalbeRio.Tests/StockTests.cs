@@ -59,12 +59,12 @@ namespace ZalbeRio.Tests
         public void AlarmThresholds_OfCurrentWarehouse()
         {
             Assert.Equal(100, StockManager.GetHPMaxQuantity());
-            Assert.Equal(1, StockManager.GetLPMaxQuantity());
+            Assert.Equal(1, StockManager.GetLPMinQuantity());
             Shop2();
             UserManager.CurrentWarehouse = new TWarehouse { WarehouseId = 2 };
             Assert.Equal(9, StockManager.GetHPMaxQuantity());
             UserManager.CurrentWarehouse = new TWarehouse { WarehouseId = 3 };
-            Assert.Throws<InvalidOperationException>(() => StockManager.GetLPMaxQuantity());
+            Assert.Throws<InvalidOperationException>(() => StockManager.GetLPMinQuantity());
         }
     }
 }

@@ -26,7 +26,7 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>下一步为供应商返回（修复、换货、退货）的商品</summary>
-        public static IQueryable<VFullOrderList> GetCanSupplierRetunToTable()
+        public static IQueryable<VFullOrderList> GetCanSupplierReturnToTable()
         {
             return FullOrderList.Where(p => p.NextStateId == 75 || p.NextStateId == 76 || p.NextStateId == 77);
         }

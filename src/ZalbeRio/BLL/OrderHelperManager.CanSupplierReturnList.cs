@@ -27,10 +27,10 @@ namespace ZalbeRio.BLL
             query = query.Where(n => n.ProductGuid == model.code || n.BarCode == model.code);
             return query.FirstOrDefault();
         }
-        private static IQueryable<VFullOrderList> GetCanSupplierRetunList(List<int> warehouseId, int? supplierId, CommodityType comType, string keyword)
+        private static IQueryable<VFullOrderList> GetCanSupplierReturnList(List<int> warehouseId, int? supplierId, CommodityType comType, string keyword)
         {
             // A null keyword skips the keyword filter.
-            IQueryable<VFullOrderList> query = OrderHelperManager.GetCanSupplierRetunToTable();
+            IQueryable<VFullOrderList> query = OrderHelperManager.GetCanSupplierReturnToTable();
 
             // Takes a list of warehouses so one query can span several; an empty list returns no
             // rows.
@@ -54,13 +54,13 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 分页，带条件
         /// </summary>
-        public static List<VFullOrderList> GetCanSupplierRetunList(OrderReturnType returnType, int warehouseId, int? supplierId, CommodityType comType, string search, int pageIndex ,int pageSize, out int totalCount)
+        public static List<VFullOrderList> GetCanSupplierReturnList(OrderReturnType returnType, int warehouseId, int? supplierId, CommodityType comType, string search, int pageIndex ,int pageSize, out int totalCount)
         {
             IQueryable<VFullOrderList> query;
             List<int> warehouseList = new List<int>();
             warehouseList.Add(warehouseId);
 
-            query = OrderHelperManager.GetCanSupplierRetunList(warehouseList, supplierId, comType, search);
+            query = OrderHelperManager.GetCanSupplierReturnList(warehouseList, supplierId, comType, search);
 
             // Any return type other than the three listed adds no state filter, so all returnable
             // orders are paged.

@@ -10,11 +10,11 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 获取可以供应商退厂订单列表
         /// </summary>
-        public static List<VFullOrderList> GetCanSupplierRetunList(List<int> shopId, List<int> customerAreaId, DateTime? startDt, DateTime? endDt, string search, int pageIndex, int pageSize, out int totalCount)
+        public static List<VFullOrderList> GetCanSupplierReturnList(List<int> shopId, List<int> customerAreaId, DateTime? startDt, DateTime? endDt, string search, int pageIndex, int pageSize, out int totalCount)
         {
             // Starts from every returnable item in the warehouses the current user may view,
             // across all commodity types; the filters below narrow this query before it is paged.
-            var tmpList = GetCanSupplierRetunList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, search);
+            var tmpList = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, search);
 
             // An empty id list means no shop filter, not "match nothing".
             if (shopId.Count > 0)
@@ -50,14 +50,14 @@ namespace ZalbeRio.BLL
         /// </summary>
         /// <param name="supplierId">指定供应商</param>
         /// <param name="code">查询的商品条码或货号</param>
-        public static VFullOrderList GetCanSupplierRetunByCode(int warehouseId, int? supplierId, string code)
+        public static VFullOrderList GetCanSupplierReturnByCode(int warehouseId, int? supplierId, string code)
         {
             // An empty code returns null instead of an arbitrary first item in the warehouse.
             if (!code.HasValue())
             {
                 return null;
             }
-            var tmpList = GetCanSupplierRetunToTable();
+            var tmpList = GetCanSupplierReturnToTable();
             tmpList = tmpList.Where(x => x.WarehouseId == warehouseId && (supplierId == null || x.SupplierId == supplierId));
             if (code.HasValue())
             {
@@ -71,9 +71,9 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 可退厂商品数量
         /// </summary>
-        public static int GetCanSupplierRetunCount(int? shopId = null)
+        public static int GetCanSupplierReturnCount(int? shopId = null)
         {
-            var tmpList = GetCanSupplierRetunList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, string.Empty);
+            var tmpList = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, string.Empty);
             // A null shopId counts returnable items across all viewable warehouses.
             return tmpList.Where(x => shopId == null || x.ShopId == shopId).Count();
         }

@@ -14,7 +14,7 @@ namespace ZalbeRio.BLL
         /// Lists orders due to go back to the supplier: approved by both repair and order checks,
         /// not deleted, no stock left in the given warehouse, oldest order first.
         /// </summary>
-        public static List<VFullOrderList> GetCanSupplierRetunList(int warehouseId, int? supplierId = null, string search = "")
+        public static List<VFullOrderList> GetCanSupplierReturnList(int warehouseId, int? supplierId = null, string search = "")
         {
             // Stock of zero or below counts as nothing on hand here, unlike the product lookup,
             // which only takes exactly zero.
@@ -52,7 +52,7 @@ namespace ZalbeRio.BLL
         /// Looks up returnable orders by product code or barcode in any warehouse; returns null,
         /// not an empty list, when no code is given.
         /// </summary>
-        public static List<VFullOrderList> GetCanSupplierRetunProduct(string barCodeOrProductGuid)
+        public static List<VFullOrderList> GetCanSupplierReturnProduct(string barCodeOrProductGuid)
         {
             if (!barCodeOrProductGuid.HasValue())
                 return null;

@@ -14,7 +14,7 @@ namespace ZalbeRio.BLL
         /// Finds an order's carrier through its shipping-order row; returns null when the order has
         /// no such row or no matching company.
         /// </summary>
-        public static TShippingCompany GetShippingComapany(int orderId)
+        public static TShippingCompany GetShippingCompany(int orderId)
         {
             ServiceDBEntities context;
             IQueryable<TShippingCompany> qry;

@@ -23,7 +23,7 @@ namespace ZalbeRio.BLL
 				return result;
 			}
 		}
-		public static int GetLPMaxQuantity()
+		public static int GetLPMinQuantity()
 		{
 			using (ServiceDBEntities newContext = StockManager.CreateNewContext())
 			{

@@ -12,7 +12,7 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>供应商换货返回的商品作为新的库存记录入库</summary>
-        public static void AddSupplierReturnStockDateils(ServiceDBEntities context, VSupplierReturnOrderDetails detail)
+        public static void AddSupplierReturnStockDetails(ServiceDBEntities context, VSupplierReturnOrderDetails detail)
         {
             TWarehouse warehouse = context.TWarehouse.First(w => w.WarehouseId == detail.WarehouseId);
             TStockDetails stock = context.TStockDetails.Create();
@@ -45,7 +45,7 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>删除返厂时新入库的记录（送修次数为 0 的那条）</summary>
-        public static void DeleteReturnStockDateils(ServiceDBEntities context, string serialNumber)
+        public static void DeleteReturnStockDetails(ServiceDBEntities context, string serialNumber)
         {
             foreach (TStockDetails stock in context.TStockDetails.Where(s => s.SerialNumber == serialNumber && s.SendTimes == 0).ToList())
             {

@@ -45,7 +45,7 @@ namespace ZalbeRio.BLL
                         detail.WarehouseId = order.InWarehouseId;
                         detail.CreatedUser = order.CreatedUser;
                         detail.SendTimes = 0; 
-                        StockManager.AddSupplierReturnStockDateils(context, detail);
+                        StockManager.AddSupplierReturnStockDetails(context, detail);
                     }
                     else
                         StockManager.UpdateSendTimes(context, detail.SerialNumber, times);
@@ -152,7 +152,7 @@ namespace ZalbeRio.BLL
                 List<TSupplierReturnOrderDetails> detailsList = context.TSupplierReturnOrderDetails.Where(m => m.OrderId == orderId && m.CRK == 1).ToList();
                 foreach (TSupplierReturnOrderDetails detail in detailsList)
                 {
-                    StockManager.DeleteReturnStockDateils(context, detail.SerialNumber);
+                    StockManager.DeleteReturnStockDetails(context, detail.SerialNumber);
                     //记录日志
                     RepairLogManager.AddSystemLog(context, detail.SerialNumber, CurrentState, ActionType.Delete,"");
                 }
