@@ -28,37 +28,37 @@ namespace ZalbeRio.BLL
         /// <summary>下一步为供应商返回（修复、换货、退货）的商品</summary>
         public static IQueryable<VFullOrderList> GetCanSupplierReturnToTable()
         {
-            return FullOrderList.Where(p => p.NextStateId == 75 || p.NextStateId == 76 || p.NextStateId == 77);
+            return FullOrderList.Where(p => p.NextStateId == (int)RepairState.SupplierReturn || p.NextStateId == (int)RepairState.SupplierReturn_ExChanged || p.NextStateId == (int)RepairState.SupplierReturn_Return);
         }
 
         /// <summary>下一步为发还客户（修复、换货、退货）的商品</summary>
         public static IQueryable<VFullOrderList> GetCanSendCustomerToTable()
         {
-            return FullOrderList.Where(p => p.NextStateId == 85 || p.NextStateId == 86 || p.NextStateId == 87);
+            return FullOrderList.Where(p => p.NextStateId == (int)RepairState.SendCust || p.NextStateId == (int)RepairState.SendCust_ExChanged || p.NextStateId == (int)RepairState.SendCust_Return);
         }
 
         /// <summary>客户商品</summary>
         public static IQueryable<VFullOrderList> GetCanRepairSelfToTable()
         {
-            return FullOrderList.Where(p => p.CommodityType == 2);
+            return FullOrderList.Where(p => p.CommodityType == (int)CommodityType.Customer);
         }
 
         /// <summary>已转为发还客户状态、仍在库未发出的客户商品</summary>
         public static IQueryable<VFullOrderList> GetNotSendCustomerToTable()
         {
-            return FullOrderList.Where(p => p.CommodityType == 2 && p.StockQuantity > 0 && (p.StateId == 85 || p.StateId == 86 || p.StateId == 87));
+            return FullOrderList.Where(p => p.CommodityType == (int)CommodityType.Customer && p.StockQuantity > 0 && (p.StateId == (int)RepairState.SendCust || p.StateId == (int)RepairState.SendCust_ExChanged || p.StateId == (int)RepairState.SendCust_Return));
         }
 
         /// <summary>已接收、尚未安排下一步的客户商品</summary>
         public static IQueryable<VFullOrderList> GetNotAssignWorkToTable()
         {
-            return FullOrderList.Where(p => p.CommodityType == 2 && p.StateId == 10);
+            return FullOrderList.Where(p => p.CommodityType == (int)CommodityType.Customer && p.StateId == (int)RepairState.Init);
         }
 
         /// <summary>待报价：与 GetNotRepairQuoteCount 同条件（下一步为报价），shopId 为 null 时全部店铺</summary>
         public static IQueryable<VFullOrderList> GetNotRepairQuoteToTable(int? shopId)
         {
-            return FullOrderList.Where(p => p.NextStateId == 20 && (!shopId.HasValue || p.ShopId == shopId.Value));
+            return FullOrderList.Where(p => p.NextStateId == (int)RepairState.RepairQuote && (!shopId.HasValue || p.ShopId == shopId.Value));
         }
 
         /// <summary>自修：与 GetRepairSelfCount 同条件（有自修单）</summary>

@@ -34,7 +34,7 @@ namespace ZalbeRio.BLL
                 data = data.Where(p => p.ReceiveDt <= eDt);
             }
             // Only rows with CommodityType 2 are listed, whatever the other filters are.
-            data = data.Where(p => p.CommodityType == 2);
+            data = data.Where(p => p.CommodityType == (int)CommodityType.Customer);
             // An empty search adds no filter; otherwise a match in any one of these text columns
             // keeps the row.
             if (searchText.HasValue())
@@ -62,13 +62,13 @@ namespace ZalbeRio.BLL
             switch (returnType)
             {
                 case OrderReturnType.Exchanged:
-                    data = data.Where(p => p.NextStateId == 86);
+                    data = data.Where(p => p.NextStateId == (int)RepairState.SendCust_ExChanged);
                     break;
                 case OrderReturnType.Default:
-                    data = data.Where(p => p.NextStateId == 85);
+                    data = data.Where(p => p.NextStateId == (int)RepairState.SendCust);
                     break;
                 case OrderReturnType.Return:
-                    data = data.Where(p => p.NextStateId == 87);
+                    data = data.Where(p => p.NextStateId == (int)RepairState.SendCust_Return);
                     break;
                 default:
                     break;

@@ -77,7 +77,7 @@ namespace ZalbeRio.BLL
                     break;
                 case CommodityType.Customer:
                     //订单中商品的入库类型必须是客户商品
-                    orderList = orderList.Where(item => item.CommodityType == commodityType && item.NextStateId == 30);
+                    orderList = orderList.Where(item => item.CommodityType == commodityType && item.NextStateId == (int)RepairState.SendSupplier);
                     if (startDt.HasValue)
                     {
                         //返修的进库时间
@@ -113,7 +113,7 @@ namespace ZalbeRio.BLL
             var orderList = GetCanSendSupplierList(warehouseId, CommodityType.Customer, string.Empty);
             // A null shopId counts across all shops; otherwise only that shop's customer-goods
             // orders are counted. As in the customer list, only items whose next step is 30 count.
-            var count = orderList.Where(item => item.NextStateId == 30 && (shopId == null || item.ShopId == shopId.Value)).Count();
+            var count = orderList.Where(item => item.NextStateId == (int)RepairState.SendSupplier && (shopId == null || item.ShopId == shopId.Value)).Count();
             return count;
         }
     }

@@ -25,7 +25,7 @@ namespace ZalbeRio.BLL
             // Matches a row when either the current or the next state is 40, and returns the first
             // row in whatever order the source query gives, not necessarily the newest. Returns
             // null when nothing matches.
-            model = q.Where(p => p.SerialNumber == serialNumber && (p.NextStateId == 40 || p.StateId == 40)).FirstOrDefault();
+            model = q.Where(p => p.SerialNumber == serialNumber && (p.NextStateId == (int)RepairState.RepairSelf || p.StateId == (int)RepairState.RepairSelf)).FirstOrDefault();
 
             return model;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Linq.Expressions;
 using System.Data.Entity;
@@ -28,7 +29,7 @@ namespace ZalbeRio.BLL
             var dsQ = from d in stockDetailsQ
                       join s in stateQ on d.SerialNumber equals s.SerialNumber
                       select new { d, s } into a
-                      where a.d.Deleted == false && a.s.NextStateId == 20 && (!shopId.HasValue ||
+                      where a.d.Deleted == false && a.s.NextStateId == (int)RepairState.RepairQuote && (!shopId.HasValue ||
                       a.d.ShopId == shopId.Value)
                       select a.d.SerialNumber;
             int cnt = dsQ.Count();

@@ -46,9 +46,9 @@ namespace ZalbeRio.BLL
                         // GoodState keeps the non-null StateIds other than 199. Null StateIds are
                         // dropped either way.
                         if (item.GoodState == 1)
-                            query = query.Where(m => m.StateId != null && m.StateId == 199);
+                            query = query.Where(m => m.StateId != null && m.StateId == (int)RepairState.Finished);
                         else
-                            query = query.Where(m => m.StateId != null && m.StateId != 199);
+                            query = query.Where(m => m.StateId != null && m.StateId != (int)RepairState.Finished);
                     }
 
                     if (StrExt.HasValue(item.Search))

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL
@@ -85,7 +86,7 @@ namespace ZalbeRio.BLL
                             InvoiceNo = joindata.InvoiceNo,
                             BarCode = joindata.BarCode,
                             GoodType = joindata.GoodType,
-                            CommodityType = joindata.CommodityType == 1 ? 1 : 2,
+                            CommodityType = joindata.CommodityType == (int)CommodityType.Own ? (int)CommodityType.Own : (int)CommodityType.Customer,
                         }
                         );
 

@@ -40,7 +40,7 @@ namespace ZalbeRio.BLL
                     // An exchanged item coming in is booked into the order's in-warehouse as a new
                     // stock entry with zero sends. Every other line only has its send count on the
                     // existing stock record set to times.
-                    if (detail.ReturnType == 2 && detail.CRK != null && detail.CRK == (int)CRK.In)
+                    if (detail.ReturnType == (int)OrderReturnType.Exchanged && detail.CRK != null && detail.CRK == (int)CRK.In)
                     {
                         detail.WarehouseId = order.InWarehouseId;
                         detail.CreatedUser = order.CreatedUser;
@@ -149,7 +149,7 @@ namespace ZalbeRio.BLL
                 if (model.CheckState==true)
                     return new ReturnInfo(-1, "订单已完成，不能删除");
                 //删除订单明细
-                List<TSupplierReturnOrderDetails> detailsList = context.TSupplierReturnOrderDetails.Where(m => m.OrderId == orderId && m.CRK == 1).ToList();
+                List<TSupplierReturnOrderDetails> detailsList = context.TSupplierReturnOrderDetails.Where(m => m.OrderId == orderId && m.CRK == (int)CRK.In).ToList();
                 foreach (TSupplierReturnOrderDetails detail in detailsList)
                 {
                     StockManager.DeleteReturnStockDetails(context, detail.SerialNumber);
