@@ -45,8 +45,8 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VFullOrderList> GetCanSendSupplierList(int warehouseId, CommodityType comType, string search, int pageIndex, int pageSize, out int totalCount)
         {
-            var warehouseIdl = new List<int> { warehouseId };
-            var orderList = GetCanSendSupplierList(warehouseIdl, comType, search);
+            var warehouseIds = new List<int> { warehouseId };
+            var orderList = GetCanSendSupplierList(warehouseIds, comType, search);
 
             // pageIndex is one-based for callers and passed as zero-based, so page 1 maps to index
             // 0. Newest orders come first.
@@ -113,8 +113,7 @@ namespace ZalbeRio.BLL
             var orderList = GetCanSendSupplierList(warehouseId, CommodityType.Customer, string.Empty);
             // A null shopId counts across all shops; otherwise only that shop's customer-goods
             // orders are counted. As in the customer list, only items whose next step is 30 count.
-            var count = orderList.Where(item => item.NextStateId == (int)RepairState.SendSupplier && (shopId == null || item.ShopId == shopId.Value)).Count();
-            return count;
+            return orderList.Where(item => item.NextStateId == (int)RepairState.SendSupplier && (shopId == null || item.ShopId == shopId.Value)).Count();
         }
     }
 }

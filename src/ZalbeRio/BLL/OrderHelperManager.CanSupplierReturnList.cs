@@ -15,16 +15,14 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static VFullOrderList GetCanSendSupplierByCode(int warehouseId, string code)
         {
-            IQueryable<VFullOrderList> query ;
             // An empty code returns null rather than matching every order in the warehouse.
             if (StrExt.IsEmpty(code))
                 return null;
 
-            query = OrderHelperManager.GetCanSendSupplierToTable();
+            IQueryable<VFullOrderList> query = OrderHelperManager.GetCanSendSupplierToTable();
             query = query.Where(n => n.WarehouseId == warehouseId);
-            var model = new { code = code, warehouseId = warehouseId };
             // Matches the whole product serial or the whole barcode.
-            query = query.Where(n => n.ProductGuid == model.code || n.BarCode == model.code);
+            query = query.Where(n => n.ProductGuid == code || n.BarCode == code);
             return query.FirstOrDefault();
         }
         private static IQueryable<VFullOrderList> GetCanSupplierReturnList(List<int> warehouseId, int? supplierId, CommodityType comType, string keyword)
@@ -56,11 +54,10 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VFullOrderList> GetCanSupplierReturnList(OrderReturnType returnType, int warehouseId, int? supplierId, CommodityType comType, string search, int pageIndex ,int pageSize, out int totalCount)
         {
-            IQueryable<VFullOrderList> query;
             List<int> warehouseList = new List<int>();
             warehouseList.Add(warehouseId);
 
-            query = OrderHelperManager.GetCanSupplierReturnList(warehouseList, supplierId, comType, search);
+            IQueryable<VFullOrderList> query = OrderHelperManager.GetCanSupplierReturnList(warehouseList, supplierId, comType, search);
 
             // Any return type other than the three listed adds no state filter, so all returnable
             // orders are paged.

@@ -14,35 +14,35 @@ namespace ZalbeRio.BLL
         {
             // Starts from every returnable item in the warehouses the current user may view,
             // across all commodity types; the filters below narrow this query before it is paged.
-            var tmpList = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, search);
+            var query = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, search);
 
             // An empty id list means no shop filter, not "match nothing".
             if (shopId.Count > 0)
             {
-                tmpList = tmpList.Where(x => shopId.Contains(x.ShopId));
+                query = query.Where(x => shopId.Contains(x.ShopId));
             }
             if (customerAreaId.Count > 0)
             {
                 // Items with no area make .Value fail when the query runs, so callers should pass
                 // areas only where AreaId is set.
-                tmpList = tmpList.Where(x => customerAreaId.Contains(x.AreaId.Value));
+                query = query.Where(x => customerAreaId.Contains(x.AreaId.Value));
             }
 
             if (startDt.HasValue)
             {
                 var sDt = startDt.Value.GetStartDateTime();
                 // Items never updated (null LastUpdatedDt) pass both date bounds.
-                tmpList = tmpList.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt >= sDt);
+                query = query.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt >= sDt);
             }
             if (endDt.HasValue)
             {
                 var eDt = endDt.Value.GetEndDateTime();
-                tmpList = tmpList.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt <= eDt);
+                query = query.Where(x => x.LastUpdatedDt == null || x.LastUpdatedDt <= eDt);
             }
             // pageIndex is 1-based here and passed on 0-based, so page 1 maps to index 0.
-            var tmpPageList = new PagedList<VFullOrderList>(tmpList.OrderByDescending(x => x.CreatedDt), pageIndex - 1, pageSize);
-            totalCount = tmpPageList.TotalCount;
-            return tmpPageList;
+            var page = new PagedList<VFullOrderList>(query.OrderByDescending(x => x.CreatedDt), pageIndex - 1, pageSize);
+            totalCount = page.TotalCount;
+            return page;
         }
 
         /// <summary>
@@ -57,14 +57,14 @@ namespace ZalbeRio.BLL
             {
                 return null;
             }
-            var tmpList = GetCanSupplierReturnToTable();
-            tmpList = tmpList.Where(x => x.WarehouseId == warehouseId && (supplierId == null || x.SupplierId == supplierId));
+            var query = GetCanSupplierReturnToTable();
+            query = query.Where(x => x.WarehouseId == warehouseId && (supplierId == null || x.SupplierId == supplierId));
             if (code.HasValue())
             {
                 // Matches the whole product serial or the whole barcode.
-                tmpList = tmpList.Where(x => x.ProductGuid == code || x.BarCode == code);
+                query = query.Where(x => x.ProductGuid == code || x.BarCode == code);
             }
-            return tmpList.FirstOrDefault();
+            return query.FirstOrDefault();
 
         }
 
@@ -73,9 +73,9 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static int GetCanSupplierReturnCount(int? shopId = null)
         {
-            var tmpList = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, string.Empty);
+            var query = GetCanSupplierReturnList(UserManager.GetCurrentViewWarehouseIdList(), null, CommodityType.All, string.Empty);
             // A null shopId counts returnable items across all viewable warehouses.
-            return tmpList.Where(x => shopId == null || x.ShopId == shopId).Count();
+            return query.Where(x => shopId == null || x.ShopId == shopId).Count();
         }
     }
 }

@@ -19,15 +19,11 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static VFullOrderList GetCanRepairSelfBySerialNumber(string serialNumber)
         {
-            VFullOrderList model = null;
-
             var q = GetCanRepairSelfToTable();
             // Matches a row when either the current or the next state is 40, and returns the first
             // row in whatever order the source query gives, not necessarily the newest. Returns
             // null when nothing matches.
-            model = q.Where(p => p.SerialNumber == serialNumber && (p.NextStateId == (int)RepairState.RepairSelf || p.StateId == (int)RepairState.RepairSelf)).FirstOrDefault();
-
-            return model;
+            return q.Where(p => p.SerialNumber == serialNumber && (p.NextStateId == (int)RepairState.RepairSelf || p.StateId == (int)RepairState.RepairSelf)).FirstOrDefault();
         }
 
                 /// <summary>
@@ -54,8 +50,7 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static int GetNotSendCustomerCount()
         {
-            var c = GetNotSendCustomerToTable().Count();
-            return c;
+            return GetNotSendCustomerToTable().Count();
         }
 
         /// <summary>
@@ -100,8 +95,7 @@ namespace ZalbeRio.BLL
             // This count always uses the 901 filter, so it matches the list only when the menu is
             // 901.
             q = q.Where(p => (p.RepairCheckState == null) || (p.RepairCheckState == false));
-            var c = q.Count();
-            return c;
+            return q.Count();
         }
     }
 }

@@ -26,14 +26,13 @@ namespace ZalbeRio.BLL
 
             // This is an inner join, so a serial number with several matching state rows is
             // counted once per match, and one with no state row is not counted.
-            var dsQ = from d in stockDetailsQ
+            var query = from d in stockDetailsQ
                       join s in stateQ on d.SerialNumber equals s.SerialNumber
                       select new { d, s } into a
                       where a.d.Deleted == false && a.s.NextStateId == (int)RepairState.RepairQuote && (!shopId.HasValue ||
                       a.d.ShopId == shopId.Value)
                       select a.d.SerialNumber;
-            int cnt = dsQ.Count();
-            return cnt;
+            return query.Count();
         }
 
         /// <summary>
@@ -46,13 +45,12 @@ namespace ZalbeRio.BLL
             IQueryable<TStockDetails> stockDetailsQ = dbContext.TStockDetails;
             IQueryable<TUserRepairOrder> repairQ = dbContext.TUserRepairOrder;
 
-            var dsQ = from d in stockDetailsQ
+            var query = from d in stockDetailsQ
                       join s in repairQ on d.SerialNumber equals s.SerialNumber
                       select new { d, s } into a
                       where !shopId.HasValue || a.d.ShopId == shopId.Value  
                       select a.d.SerialNumber;
-            int cnt = dsQ.Count();
-            return cnt;
+            return query.Count();
         }
 
         /// <summary>
@@ -64,13 +62,12 @@ namespace ZalbeRio.BLL
             IQueryable<TStockDetails> stockDetailsQ = dbContext.TStockDetails;
             IQueryable<TRepairQuoteConfirmOrder> repairQ = dbContext.TRepairQuoteConfirmOrder;
 
-            var dsQ = from d in stockDetailsQ
+            var query = from d in stockDetailsQ
                       join s in repairQ on d.SerialNumber equals s.SerialNumber
                       select new { d, s } into a
                       where !shopId.HasValue || a.d.ShopId == shopId.Value
                       select a.d.SerialNumber;
-            int cnt = dsQ.Count();
-            return cnt;
+            return query.Count();
         }
 
     }

@@ -40,10 +40,10 @@ namespace ZalbeRio.BLL
             }
 
             // PagedList takes a 0-based index, so page 1 becomes 0.
-            var r = new PagedList<VFullOrderList>(data.OrderByDescending(t => t.CreatedDt), pageIndex - 1, pageSize);
-            totalCount = r.TotalCount;
+            var page = new PagedList<VFullOrderList>(data.OrderByDescending(t => t.CreatedDt), pageIndex - 1, pageSize);
+            totalCount = page.TotalCount;
 
-            return r;
+            return page;
         }
 
         /// <summary>
@@ -52,20 +52,16 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static int GetSupplierReturnCount(int? shopId = null)
         {
-            int cc = 0;
-
-            var help = ZalbeRio.Data.DbContextHelper.InsDbContext;
-            var a1 = help.TSupplierReturnOrderDetails;
-            var a2 = help.TSupplierReturnOrder;
-            cc = a1.Join(a2, t => t.OrderId, o => o.OrderId, (d, o) => new
+            var db = ZalbeRio.Data.DbContextHelper.InsDbContext;
+            var details = db.TSupplierReturnOrderDetails;
+            var orders = db.TSupplierReturnOrder;
+            return details.Join(orders, t => t.OrderId, o => o.OrderId, (d, o) => new
                 {
                     d, 
                     o
                 }).Where(t => t.o.Deleted == false && (!shopId.HasValue ||
-                    help.TWarehouse.Any(w => w.WarehouseId == t.o.InWarehouseId && w.ShopId == shopId.Value)))
+                    db.TWarehouse.Any(w => w.WarehouseId == t.o.InWarehouseId && w.ShopId == shopId.Value)))
                 .Select(t => t.d.DetailsId).Count();
-
-            return cc;
         }
     }
 }
