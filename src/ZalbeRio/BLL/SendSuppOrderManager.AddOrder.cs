@@ -21,10 +21,9 @@ namespace ZalbeRio.BLL
         {
             // An empty input gives an empty list.
             List<VFullOrderList> rows = new List<VFullOrderList>();
-            VFullOrderList row;
             foreach (var item in items)
             {
-                row = new VFullOrderList();
+                VFullOrderList row = new VFullOrderList();
                 row.OrderId = item.OrderId;
                 row.OrderCode = item.OrderCode;
                 row.OrderDt = item.OrderDt;
@@ -93,8 +92,7 @@ namespace ZalbeRio.BLL
             // The value may be either a barcode or a product code. Returns null when nothing
             // matches.
             rows = rows.Where(p => p.BarCode == value || p.ProductGuid == value);
-            var row = rows.FirstOrDefault();
-            return row;
+            return rows.FirstOrDefault();
         }
 
         /// <summary>

@@ -115,10 +115,10 @@ namespace ZalbeRio.BLL
         {
             try
             {
-                TSendSupplierOrderDetails renderOrderDetails = context.TSendSupplierOrderDetails.Where(s => s.SerialNumber == serialNumber).FirstOrDefault();
-                if (renderOrderDetails != null)
+                TSendSupplierOrderDetails orderDetails = context.TSendSupplierOrderDetails.Where(s => s.SerialNumber == serialNumber).FirstOrDefault();
+                if (orderDetails != null)
                 {
-                    renderOrderDetails.IsReturn = isReturn;
+                    orderDetails.IsReturn = isReturn;
                 }
                 context.SaveChanges();
                 return new ReturnInfo(1, "");

@@ -43,9 +43,7 @@ namespace ZalbeRio.BLL
                 || m.Remark.Contains(search));
             }
             q = q.OrderBy(m => m.OrderDt);
-            var list = q.ToList();
-            List<VFullOrderList> result = ToFullOrderList(list);
-            return result;
+            return ToFullOrderList(q.ToList());
         }
 
         /// <summary>
@@ -61,9 +59,7 @@ namespace ZalbeRio.BLL
             if (barCodeOrProductGuid.HasValue())
                 q = q.Where(m => m.ProductGuid.Contains(barCodeOrProductGuid) || m.BarCode.Contains(barCodeOrProductGuid));
             q = q.OrderBy(m => m.OrderDt);
-            var list = q.ToList();
-            List<VFullOrderList> result = ToFullOrderList(list);
-            return result;
+            return ToFullOrderList(q.ToList());
         }
     }
 

@@ -16,11 +16,10 @@ namespace ZalbeRio.BLL
         {
             // Unlike the paged list, this includes orders marked as deleted and applies no shop
             // restriction.
-            var edh = from m in OrderListQuery
-                      where m.SupplierId == supplierId
-                      select m; ;
-            List<VSendSupplierOrderList> orderList = edh.OrderByDescending(m => m.OrderDt).ToList();
-            return orderList;
+            var query = from m in OrderListQuery
+                        where m.SupplierId == supplierId
+                        select m;
+            return query.OrderByDescending(m => m.OrderDt).ToList();
         }
 
         /// <summary>
@@ -34,10 +33,10 @@ namespace ZalbeRio.BLL
                                select m;
             details = detailsQuery.ToList();
 
-            var forderHeaderQuery = from m in OrderHeaderQuery
-                                    where m.OrderId == orderId
-                                    select m;
-            order = forderHeaderQuery.FirstOrDefault();
+            var headerQuery = from m in OrderHeaderQuery
+                              where m.OrderId == orderId
+                              select m;
+            order = headerQuery.FirstOrDefault();
 
         }
         public static VSendSupplierOrderHeader GetOrderHeader(int orderId)
@@ -48,10 +47,10 @@ namespace ZalbeRio.BLL
             // object to fill rather than null; a non-negative ID with no match still returns null.
             if (orderId >= 0)
             {
-                var ForderHeaderQuery = from m in OrderHeaderQuery
-                                        where m.OrderId == orderId
-                                        select m;
-                order = ForderHeaderQuery.FirstOrDefault();
+                var headerQuery = from m in OrderHeaderQuery
+                                  where m.OrderId == orderId
+                                  select m;
+                order = headerQuery.FirstOrDefault();
             }
             else
             {
@@ -67,16 +66,11 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static VSendSupplierOrderHeader GetOrderHeader(string orderCode)
         {
-            VSendSupplierOrderHeader order;
-
-            var ForderHeaderQuery = from m in OrderHeaderQuery
-                                    where m.OrderCode == orderCode
-                                    select m;
+            var headerQuery = from m in OrderHeaderQuery
+                              where m.OrderCode == orderCode
+                              select m;
             // Returns the first match only; duplicate order codes are not detected.
-            order = ForderHeaderQuery.FirstOrDefault();
-
-
-            return order;
+            return headerQuery.FirstOrDefault();
         }
 
         /// <summary>
@@ -90,8 +84,7 @@ namespace ZalbeRio.BLL
                                where m.OrderId == orderId
                                select m;
 
-            List<VSendSupplierOrderDetails> details = detailsQuery.ToList();
-            return details;
+            return detailsQuery.ToList();
         }
 
 
@@ -108,41 +101,41 @@ namespace ZalbeRio.BLL
         public static List<VSendSupplierOrderList> GetQueryList(List<int> shopId, List<int> supplierAreaId,
                     DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
         {
-            var edh = OrderListQuery;
-            edh = edh.Where(m => m.Deleted == false);
+            var query = OrderListQuery;
+            query = query.Where(m => m.Deleted == false);
             // Non-admins are first limited to the shops they may view; the caller's shop filter
             // below only narrows that set further and cannot widen it.
             if (!UserManager.IsAdmin)//不是管理员时， 受限于所在大区店铺权限
             {
                 List<int> shopItems = UserManager.GetCurrentUserViewShopIdList();
-                edh = edh.Where(m => shopItems.Contains(m.ShopId));
+                query = query.Where(m => shopItems.Contains(m.ShopId));
             }
             // An empty shop or area list means no filter on that field; a null list is not checked
             // and would throw.
             if (shopId.Count > 0)
             {
-                edh = edh.Where(m => shopId.Contains(m.ShopId));
+                query = query.Where(m => shopId.Contains(m.ShopId));
             }
             if (supplierAreaId.Count > 0)
             {
-                edh = edh.Where(m => supplierAreaId.Contains(m.AreaId));
+                query = query.Where(m => supplierAreaId.Contains(m.AreaId));
             }
             if (startDt != null)
             {
                 // The start date is widened to the start of its day and the end date to the end of
                 // its day, so a range with both set to the same date covers that whole day.
                 DateTime sDt = ((DateTime)startDt).GetStartDateTime();
-                edh = edh.Where(m => m.OrderDt >= sDt);
+                query = query.Where(m => m.OrderDt >= sDt);
             }
             if (endDt != null)
             {
                 DateTime eDt = ((DateTime)endDt).GetEndDateTime();
-                edh = edh.Where(m => m.OrderDt <= eDt);
+                query = query.Where(m => m.OrderDt <= eDt);
             }
 
             if (searchValue.HasValue())
             {
-                edh = edh.Where(m => m.SupplierName.Contains(searchValue)
+                query = query.Where(m => m.SupplierName.Contains(searchValue)
                     || m.SupplierMobile.Contains(searchValue)
                     || m.OrderUser.Contains(searchValue)
                     || m.ProductGuid.Contains(searchValue)
@@ -153,12 +146,12 @@ namespace ZalbeRio.BLL
 
             // Sorting before paging keeps page boundaries stable between requests; newest orders
             // by ID come first.
-            edh = edh.OrderByDescending(m => m.OrderId);
+            query = query.OrderByDescending(m => m.OrderId);
 
             //linq分页
-            PagedList<VSendSupplierOrderList> edhMgrList = new PagedList<VSendSupplierOrderList>(edh, pageIndex - 1, pageSize);
-            totalCount = edhMgrList.TotalCount;
-            return edhMgrList.ToList();
+            PagedList<VSendSupplierOrderList> page = new PagedList<VSendSupplierOrderList>(query, pageIndex - 1, pageSize);
+            totalCount = page.TotalCount;
+            return page.ToList();
         }
     }
 }

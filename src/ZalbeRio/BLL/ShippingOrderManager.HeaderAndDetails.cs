@@ -15,12 +15,12 @@ namespace ZalbeRio.BLL
             get
             {
                 ServiceDBEntities context = DbContextHelper.InsDbContext;
-                DbSet<TShippingOrder> payOrder = context.TShippingOrder;
-                DbSet<TShippingCompany> payBankcard = context.TShippingCompany;
+                DbSet<TShippingOrder> orders = context.TShippingOrder;
+                DbSet<TShippingCompany> companies = context.TShippingCompany;
                 // Inner join: an order whose CompanyId has no TShippingCompany row is left out,
                 // rather than returned with an empty CompanyName.
-                var orderHeader = from a in payOrder
-                           join b in payBankcard on a.CompanyId equals b.CompanyId
+                var orderHeader = from a in orders
+                           join b in companies on a.CompanyId equals b.CompanyId
                            select new VShippingOrderHeader
                            {
                                OrderId = a.OrderId,
@@ -65,13 +65,13 @@ namespace ZalbeRio.BLL
             get
             {
                 ServiceDBEntities context = DbContextHelper.InsDbContext;
-                DbSet<TShippingOrderDetails> payOrderDetails = context.TShippingOrderDetails;
-                DbSet<TStockDetails> payProduct = context.TStockDetails;
+                DbSet<TShippingOrderDetails> orderDetails = context.TShippingOrderDetails;
+                DbSet<TStockDetails> stockDetails = context.TStockDetails;
                 // Inner join on SerialNumber: a line whose serial has no stock row is dropped, and
                 // a serial held by two stock rows returns the line twice. Line counts per OrderId
                 // can therefore differ from the stored lines.
-                var orderDetailsData = from a in payOrderDetails
-                                       join b in payProduct on a.SerialNumber equals b.SerialNumber
+                var orderDetailsData = from a in orderDetails
+                                       join b in stockDetails on a.SerialNumber equals b.SerialNumber
                                        select new VShippingOrderDetails
                                        {
                                            DetailsId = a.DetailsId,

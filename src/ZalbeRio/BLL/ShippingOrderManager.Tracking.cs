@@ -16,11 +16,9 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static TShippingCompany GetShippingCompany(int orderId)
         {
-            ServiceDBEntities context;
-            IQueryable<TShippingCompany> qry;
-            context = dbcontext;
+            ServiceDBEntities context = dbcontext;
 
-            qry = from c in context.TShippingCompany join o in context.TShippingOrder on c.CompanyId equals o.CompanyId where o.OrderId == orderId select c;
+            IQueryable<TShippingCompany> qry = from c in context.TShippingCompany join o in context.TShippingOrder on c.CompanyId equals o.CompanyId where o.OrderId == orderId select c;
 
             return qry.FirstOrDefault();
         }
@@ -33,8 +31,7 @@ namespace ZalbeRio.BLL
         public static List<TShippingOrderStatus> GetShippingOrderStateList(int orderId, bool orderby = true)
         {
             ServiceDBEntities context = ZalbeRio.Data.DbContextHelper.InsDbContext;
-            IQueryable<TShippingOrderStatus> qry;
-            qry = context.TShippingOrderStatus.Where(o => o.OrderId == orderId);
+            IQueryable<TShippingOrderStatus> qry = context.TShippingOrderStatus.Where(o => o.OrderId == orderId);
             // True lists the tracking steps oldest first; false lists them newest first.
             if (orderby)
             {
@@ -54,18 +51,17 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static ReturnInfo AddShippingOrderState(int orderId, ZalbeRio.KuaiDi.ExpressStack<ZalbeRio.KuaiDi.Data> data)
         {
-            DateTime dt;
-            dt = GetServerDateTime();
+            DateTime dt = GetServerDateTime();
             using (var scope = new TransactionScope())
             {
                 try
                 {
                     ServiceDBEntities context = ZalbeRio.Data.DbContextHelper.InsDbContext;
 
-                    int cnt1 = context.TShippingOrderStatus.Where(o => o.OrderId == orderId).Count();
+                    int savedCount = context.TShippingOrderStatus.Where(o => o.OrderId == orderId).Count();
                     // Equal row counts are taken to mean nothing new arrived, so the stored steps
                     // stay untouched and only the signed-for flag is applied.
-                    if (cnt1 == data.data.Count)
+                    if (savedCount == data.data.Count)
                     {
                         UpdateShippingOrderState(context, orderId, Convert.ToBoolean(data.ischeck));
                         scope.Complete();
@@ -85,21 +81,21 @@ namespace ZalbeRio.BLL
                         // Each step time is parsed with the server time as fallback, and that
                         // fallback is stored as well; a step whose time can't be parsed still gets
                         // a row.
-                        DateTime? ti = ZalbeRio.Common.DateTimeHelper.ToDateTime(d.time, dt);
-                        DateTime? fti = ZalbeRio.Common.DateTimeHelper.ToDateTime(d.ftime, dt);
-                        TShippingOrderStatus r = context.TShippingOrderStatus.Create();
+                        DateTime? time = ZalbeRio.Common.DateTimeHelper.ToDateTime(d.time, dt);
+                        DateTime? ftime = ZalbeRio.Common.DateTimeHelper.ToDateTime(d.ftime, dt);
+                        TShippingOrderStatus status = context.TShippingOrderStatus.Create();
 
-                        r.OrderId = orderId;
-                        r.time = ti.Value;
-                        r.ftime = fti.Value;
-                        r.context = d.context;
-                        r.CreatedDt = dt;
-                        context.TShippingOrderStatus.Add(r);
+                        status.OrderId = orderId;
+                        status.time = time.Value;
+                        status.ftime = ftime.Value;
+                        status.context = d.context;
+                        status.CreatedDt = dt;
+                        context.TShippingOrderStatus.Add(status);
                     }
                     // When the list holds no steps, nothing is saved, the scope is not completed
                     // and the delete rolls back, yet the method still returns success.
-                    int ret2 = context.SaveChanges();
-                    if (ret2 > 0)
+                    int saved = context.SaveChanges();
+                    if (saved > 0)
                     {
                         // A signed-for result sets the waybill status, while any other result only
                         // stamps the refresh time, which starts the 30-minute wait.
@@ -133,16 +129,14 @@ namespace ZalbeRio.BLL
         /// <param name="check"></param>
         private static void UpdateShippingOrderState(ServiceDBEntities context, int orderId, bool check)
         {
-            TShippingOrder r;
-
             // With check false this method writes nothing, so the status is never reset to 0 here.
             if (check)
             {
-                r = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
-                if (r != null)
+                TShippingOrder order = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+                if (order != null)
                 {
                     //运单状态 0= 无，1=物流签收/揽件，2 = 定单发货   
-                    r.WayBillStatus = check==true?1:0;
+                    order.WayBillStatus = check==true?1:0;
                     context.SaveChanges();
                 }
             }
@@ -155,12 +149,10 @@ namespace ZalbeRio.BLL
         /// <param name="orderId"></param>
         private static void UpdateShippingOrderUpdateDt(ServiceDBEntities context, int orderId)
         {
-            TShippingOrder r;
-
-            r = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
-            if (r != null)
+            TShippingOrder order = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+            if (order != null)
             {
-                r.WayBillUpdateDt = GetServerDateTime();
+                order.WayBillUpdateDt = GetServerDateTime();
                 context.SaveChanges();
             }
         }
@@ -172,14 +164,12 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static bool IsCanGetShippingOrderState(int orderId)
         {
-            ServiceDBEntities context;
-            TShippingOrder r;
-            context = dbcontext;
-            r = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
-            if (r != null)
+            ServiceDBEntities context = dbcontext;
+            TShippingOrder order = context.TShippingOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+            if (order != null)
             {
                 //运单状态 0= 无，1=物流签收/揽件，2 = 定单发货
-                if (r.WayBillStatus == 1)
+                if (order.WayBillStatus == 1)
                 {
                     return false;
                 }
@@ -188,8 +178,8 @@ namespace ZalbeRio.BLL
                 // The refresh time is stored from server time but compared with local time, so
                 // clock drift between the two shifts the window. Stamped at 10:00 by the server, a
                 // query is allowed from 10:30 local time; never stamped, the first query is allowed.
-                TimeSpan t1 = now - (r.WayBillUpdateDt ?? DateTime.MinValue);
-                if (t1.TotalMinutes >= 30)
+                TimeSpan elapsed = now - (order.WayBillUpdateDt ?? DateTime.MinValue);
+                if (elapsed.TotalMinutes >= 30)
                 {
                     return true;
                 }
