@@ -19,8 +19,7 @@ namespace ZalbeRio.BLL
 					.Select(x => new { x.HPAlarmMaxQuantity });
 				// First throws InvalidOperationException when no TWarehouse row matches the current
 				// warehouse id, so the caller must have a valid warehouse selected.
-				int result = query.First().HPAlarmMaxQuantity;
-				return result;
+				return query.First().HPAlarmMaxQuantity;
 			}
 		}
 		public static int GetLPMinQuantity()
@@ -31,8 +30,7 @@ namespace ZalbeRio.BLL
 					.Where(x => x.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
 					.Select(x => new { x.LPAlarmMinQuantity });
 				// This returns the low-stock minimum threshold, the LPAlarmMinQuantity column.
-				int result = query.First().LPAlarmMinQuantity;
-				return result;
+				return query.First().LPAlarmMinQuantity;
 			}
 		}
 	}

@@ -14,14 +14,14 @@ namespace ZalbeRio.BLL
         public static List<VStock> GetSummaryQueryList(WStock item, int pageIndex, int pageSize, out int totalCount, out int totalQuantity, out decimal totalMoney)
         {
             var db = DbContextHelper.InsDbContext;
-            var s = db.TStock;
-            var p = db.TProduct;
-            var o1 = from t in s
-                     join t1 in p on t.ProductId equals t1.ProductId
+            var stocks = db.TStock;
+            var products = db.TProduct;
+            var stockProducts = from t in stocks
+                     join t1 in products on t.ProductId equals t1.ProductId
                      select new { s = t, p = t1 };
-            var o2 = db.TWarehouse;
-            var q = from t in o1
-                     join t1 in o2 on t.s.WarehouseId equals t1.WarehouseId
+            var warehouses = db.TWarehouse;
+            var q = from t in stockProducts
+                     join t1 in warehouses on t.s.WarehouseId equals t1.WarehouseId
                      select new VStock
                          {
                              Price = t.s.Price,

@@ -87,8 +87,7 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static TStockDetails GetDetails(string productGuid)
         {
-            ServiceDBEntities db;
-            db = DbContextHelper.InsDbContext;
+            ServiceDBEntities db = DbContextHelper.InsDbContext;
             return db.TStockDetails.FirstOrDefault(m => m.ProductGuid == productGuid);
         }
 
@@ -97,8 +96,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<TStockDetails> GetDetails(List<string> productGuid)
         {
-            ServiceDBEntities db;
-            db = DbContextHelper.InsDbContext;
+            ServiceDBEntities db = DbContextHelper.InsDbContext;
             return db.TStockDetails.Where(m => productGuid.Contains(m.ProductGuid)).ToList();
         }
     }

@@ -19,33 +19,33 @@ namespace ZalbeRio.BLL
             var db = CreateDB();
 
             //出库单
-            TCRKOrder o = db.TCRKOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
-            if (o == null)
+            TCRKOrder order = db.TCRKOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+            if (order == null)
             {
                 return new ReturnInfo(-3, "本单不存在");
             }
             // Each check returns before anything is written, so a rejected order leaves the
             // database untouched.
-            if (o.CheckState == false)
+            if (order.CheckState == false)
             {
                 return new ReturnInfo(-1, "出库单不是未审核状态");
             }
-            if (o.StockState)
+            if (order.StockState)
             {
                 return new ReturnInfo(-1, "出库单已出库");
             }
             //获取出库单中库存数量不大于0的货号
-            var clist = db.TCRKOrderDetails.Join(db.TStockDetails, d => d.SerialNumber, p => p.SerialNumber, (d, p) => new { d, p })
+            var emptyStock = db.TCRKOrderDetails.Join(db.TStockDetails, d => d.SerialNumber, p => p.SerialNumber, (d, p) => new { d, p })
                 .Where(c => c.d.OrderId == orderId && c.p.StockQuantity <= 0)
                 .Select(c => new { ProductGuid = c.p.ProductGuid })
                 .ToList();
             // One message line is added for each matching detail and stock pair, so the same
             // ProductGuid can appear more than once.
-            if (clist != null && clist.Count > 0)
+            if (emptyStock != null && emptyStock.Count > 0)
             {
                 //记录并退出
                 StringBuilder strErr = new StringBuilder();
-                foreach (var entity in clist)
+                foreach (var entity in emptyStock)
                 {
                     strErr.AppendLine(entity.ProductGuid + "无对应入库单");
                 }
@@ -83,13 +83,13 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, "出库单子项修改失败");
                 }
 
-                var returnValue = db.TStockDetails.Join(db.TCRKOrderDetails,
+                var stocks = db.TStockDetails.Join(db.TCRKOrderDetails,
                     p => p.SerialNumber, d => d.SerialNumber, (p, d) => new { p, d })
                     .Where(c => c.d.OrderId == orderId)
                     .Select(c => c.p)
                     .ToList();
-                int changed = returnValue.Count(item => item.OutQuantity != item.StockQuantity);
-                foreach (var item in returnValue)
+                int changed = stocks.Count(item => item.OutQuantity != item.StockQuantity);
+                foreach (var item in stocks)
                 {
                     // All current stock is marked as outgoing; for example, a StockQuantity of 5
                     // gives an OutQuantity of 5.

@@ -16,9 +16,8 @@ namespace ZalbeRio.BLL
             get
             {
                 ServiceDBEntities dbContext = DbContextHelper.InsDbContext;
-                var tb1 = dbContext.TCRKOrder;
-                var returnData =
-                    tb1.Select(
+                var orders = dbContext.TCRKOrder;
+                return orders.Select(
                         p =>
                             new VCRKOrderHeader
                             {
@@ -49,7 +48,6 @@ namespace ZalbeRio.BLL
                                 CRK = p.CRK,
                             }
                     );
-                return returnData;
             }
         }
 
@@ -58,39 +56,36 @@ namespace ZalbeRio.BLL
             get
             {
                 ServiceDBEntities dbContext = DbContextHelper.InsDbContext;
-                var tb1 = dbContext.TCRKOrderDetails;
-                var tb2 = dbContext.TStockDetails;
+                var details = dbContext.TCRKOrderDetails;
+                var stocks = dbContext.TStockDetails;
                 // Inner join on serial number: a detail line whose serial number has no stock
                 // record is dropped, and a serial number with several stock records yields one row
                 // per record.
-                var returnData =
-                    tb1.Join(tb2,
-                        tabledata => tabledata.SerialNumber,
-                        tabledata => tabledata.SerialNumber,
-                        (tabledata, joindata) => new VCRKOrderDetails
+                return details.Join(stocks,
+                        detail => detail.SerialNumber,
+                        stock => stock.SerialNumber,
+                        (detail, stock) => new VCRKOrderDetails
                         {
-                            DetailsId = tabledata.DetailsId,
-                            DetailsIndex = tabledata.DetailsIndex,
-                            SerialNumber = tabledata.SerialNumber,
-                            OrderId = tabledata.OrderId,
-                            CheckState = tabledata.CheckState,
-                            DetailsRemark = tabledata.DetailsRemark,
-                            ProductGuid = joindata.ProductGuid,
-                            ProductId = joindata.ProductId,
-                            ProductName = joindata.ProductName,
-                            StockQuantity = joindata.StockQuantity,
-                            Quantity = joindata.Quantity,
-                            Price = joindata.Price,
-                            BuyDt = joindata.BuyDt,
-                            SaleDt = joindata.SaleDt,
-                            InvoiceNo = joindata.InvoiceNo,
-                            BarCode = joindata.BarCode,
-                            GoodType = joindata.GoodType,
-                            CommodityType = joindata.CommodityType == (int)CommodityType.Own ? (int)CommodityType.Own : (int)CommodityType.Customer,
+                            DetailsId = detail.DetailsId,
+                            DetailsIndex = detail.DetailsIndex,
+                            SerialNumber = detail.SerialNumber,
+                            OrderId = detail.OrderId,
+                            CheckState = detail.CheckState,
+                            DetailsRemark = detail.DetailsRemark,
+                            ProductGuid = stock.ProductGuid,
+                            ProductId = stock.ProductId,
+                            ProductName = stock.ProductName,
+                            StockQuantity = stock.StockQuantity,
+                            Quantity = stock.Quantity,
+                            Price = stock.Price,
+                            BuyDt = stock.BuyDt,
+                            SaleDt = stock.SaleDt,
+                            InvoiceNo = stock.InvoiceNo,
+                            BarCode = stock.BarCode,
+                            GoodType = stock.GoodType,
+                            CommodityType = stock.CommodityType == (int)CommodityType.Own ? (int)CommodityType.Own : (int)CommodityType.Customer,
                         }
                         );
-
-                return returnData;
             }
         }
         /// <summary>
@@ -98,9 +93,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VCRKOrderList> GetOrderList(int orderId)
         {
-            List<VCRKOrderList> orderList = OrderListQuery.Where(p => p.OrderId == orderId).ToList();
-
-            return orderList;
+            return OrderListQuery.Where(p => p.OrderId == orderId).ToList();
         }
         public static void GetOrder(int orderId, out VCRKOrderHeader order, out List<VCRKOrderDetails> details)
         {
