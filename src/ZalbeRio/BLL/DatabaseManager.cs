@@ -28,8 +28,8 @@ namespace ZalbeRio.BLL
 
             // Materialising the source rows first keeps their count for the check after saving.
             // With no rows, SaveChanges writes nothing, returns 0 and the method reports success.
-            var securityInfos = query.ToList();
-            foreach (var srcInfo in securityInfos)
+            var srcInfos = query.ToList();
+            foreach (var srcInfo in srcInfos)
             {
                 TMainMenu info = context.TMainMenu.Create();
                 // Keys are copied as they are, so the target must not already hold these ids. If
@@ -47,7 +47,7 @@ namespace ZalbeRio.BLL
                 // SaveChanges counts every row it writes, so a count different from the number of
                 // source rows means the target did not end up holding exactly the copied set. The
                 // rows written stay saved even when -1 is returned.
-                if (securityInfos.Count == num)
+                if (srcInfos.Count == num)
                 {
                     return new ReturnInfo(1, "");
                 }
@@ -76,8 +76,8 @@ namespace ZalbeRio.BLL
                 query = query.Where(r => SimpleMenuIds.Contains(r.MenuId));
 
             }
-            var securityInfos = query.ToList();
-            foreach (var srcInfo in securityInfos)
+            var srcInfos = query.ToList();
+            foreach (var srcInfo in srcInfos)
             {
                 TMenuGroup info = context.TMenuGroup.Create();
                 info.MenuId = srcInfo.MenuId;
@@ -89,7 +89,7 @@ namespace ZalbeRio.BLL
             try
             {
                 int num = context.SaveChanges();
-                if (securityInfos.Count == num)
+                if (srcInfos.Count == num)
                 {
                     return new ReturnInfo(1, "");
                 }
@@ -127,8 +127,8 @@ namespace ZalbeRio.BLL
                 query = query.Where(r => SimpleMenuIds.Contains(r.MenuId));
 
             }
-            var securityInfos = query.ToList();
-            foreach (var srcInfo in securityInfos)
+            var srcInfos = query.ToList();
+            foreach (var srcInfo in srcInfos)
             {
                 TGroupModule info = context.TGroupModule.Create();
                 info.ModuleId = srcInfo.ModuleId;
@@ -139,7 +139,7 @@ namespace ZalbeRio.BLL
             try
             {
                 int num = context.SaveChanges();
-                if (securityInfos.Count == num)
+                if (srcInfos.Count == num)
                 {
                     return new ReturnInfo(1, "");
                 }

@@ -36,7 +36,7 @@ namespace ZalbeRio.BLL
             // Inner join, so a serial number missing from either TStockDetails or TProductState is
             // silently left out of every check below. With an empty details list nothing is
             // checked at all.
-            var query1 = instance.TStockDetails.Join(
+            var query = instance.TStockDetails.Join(
                 instance.TProductState,
                 sd => sd.SerialNumber,
                 pstate => pstate.SerialNumber,
@@ -54,13 +54,13 @@ namespace ZalbeRio.BLL
                     a.sd.CommodityType,
                 });
 
-            var list = query1.ToList();
+            var list = query.ToList();
             
             StringBuilder sb = new StringBuilder();
-            List<int> StateIds = new List<int>();
-            StateIds.Add(RepairState.SupplierReturn.GetValue());
-            StateIds.Add(RepairState.SupplierReturn_ExChanged.GetValue());
-            StateIds.Add(RepairState.SupplierReturn_Return.GetValue());
+            List<int> stateIds = new List<int>();
+            stateIds.Add(RepairState.SupplierReturn.GetValue());
+            stateIds.Add(RepairState.SupplierReturn_ExChanged.GetValue());
+            stateIds.Add(RepairState.SupplierReturn_Return.GetValue());
             foreach (var item in list)
             {
                 VSupplierReturnOrderDetails detail = details.Where(p => p.SerialNumber == item.SerialNumber).FirstOrDefault();
@@ -73,15 +73,15 @@ namespace ZalbeRio.BLL
                     item.StateId != RepairState.SendCust_ExChanged.GetValue() &&
                     item.StateId != RepairState.SendCust_Return.GetValue())
                 {
-                    if (item.NextStateId == null || !StateIds.Contains(item.NextStateId.Value))
+                    if (item.NextStateId == null || !stateIds.Contains(item.NextStateId.Value))
                         sb.AppendFormat("产品条码:{0}不能直接进行{1}状态!<br/>", item.ProductGuid, state.GetStreamName() + "修复");
                 }
 
                 // detail can be null if the joined row's serial number has no matching detail. The
                 // lookup only takes the first detail per serial number, so duplicate serial
                 // numbers in details are checked once with the first one's ReturnType and CRK.
-                OrderReturnType RetType = (OrderReturnType)detail.ReturnType;
-                switch (RetType)
+                OrderReturnType returnType = (OrderReturnType)detail.ReturnType;
+                switch (returnType)
                 {
                     case OrderReturnType.Default:
                         // For Default and Return, any stock still on hand blocks the line. For
@@ -178,11 +178,11 @@ namespace ZalbeRio.BLL
                 // written.
                 return new ReturnInfo(1, "");
             }
-            catch (DbEntityValidationException exc1)
+            catch (DbEntityValidationException ex)
             {
                 // Only entity validation failures become a ReturnInfo. Other exceptions propagate
                 // after the scope is disposed and the transaction rolls back.
-                return new ReturnInfo(-1, Utils.GetError(exc1));
+                return new ReturnInfo(-1, Utils.GetError(ex));
             }
             finally
             {

@@ -65,23 +65,17 @@ namespace ZalbeRio.BLL {
 
         #region 查询订单
         public static void GetOrder(int orderId,out VSupplierReturnOrderHeader order,out List<VSupplierReturnOrderDetails> details) {
-            var query = OrderDetailsQuery;
-            details = query.Where(x => x.OrderId.Equals(orderId)).ToList();
-            var cquery = OrderHeaderQuery;
+            details = OrderDetailsQuery.Where(x => x.OrderId.Equals(orderId)).ToList();
             // order is null when no header exists; details is then empty, not null.
-            order = cquery.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
+            order = OrderHeaderQuery.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
         }
 
         public static VSupplierReturnOrderList GetList(int orderId) {
-            var query = OrderListQuery;
-            var retEntity = query.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
-            return retEntity;
+            return OrderListQuery.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
         }
 
         public static VSupplierReturnOrderHeader GetOrderHeader(int orderId) {
-            var query = OrderHeaderQuery;
-            var retEntity = query.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
-            return retEntity;
+            return OrderHeaderQuery.Where(x => x.OrderId.Equals(orderId)).FirstOrDefault();
         }
 
         #endregion

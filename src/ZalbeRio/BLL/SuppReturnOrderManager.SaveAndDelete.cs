@@ -52,18 +52,17 @@ namespace ZalbeRio.BLL
 
                     // Keeps the stock record's commodity and goods type in line with this return
                     // line. A serial with no stock record is skipped.
-                    TStockDetails model = context.TStockDetails.FirstOrDefault(m=>m.SerialNumber == detail.SerialNumber);
-                    if (model != null)
+                    TStockDetails stock = context.TStockDetails.FirstOrDefault(m=>m.SerialNumber == detail.SerialNumber);
+                    if (stock != null)
                     {
-                        model.CommodityType = detail.CommodityType;
-                        model.GoodType = detail.GoodType;
+                        stock.CommodityType = detail.CommodityType;
+                        stock.GoodType = detail.GoodType;
                         context.SaveChanges();
                     }
                     
 
                   
                     TSupplierReturnOrderDetails orderDetails = context.TSupplierReturnOrderDetails.Create();
-                    orderDetails = context.TSupplierReturnOrderDetails.Create();
                     orderDetails.DetailsIndex = detailsIndex;
                     orderDetails.SerialNumber = detail.SerialNumber;
                     orderDetails.OrderId = order.OrderId;
@@ -143,10 +142,10 @@ namespace ZalbeRio.BLL
                 // below joins it. Any return before Complete rolls back all the stock, log and
                 // line deletions.
                 _transaction = new TransactionScope();
-                TSupplierReturnOrder model = context.TSupplierReturnOrder.FirstOrDefault(m => m.OrderId == orderId);
-                if (model == null)
+                TSupplierReturnOrder order = context.TSupplierReturnOrder.FirstOrDefault(m => m.OrderId == orderId);
+                if (order == null)
                     return new ReturnInfo(-1, "未找到要删除的订单");
-                if (model.CheckState==true)
+                if (order.CheckState==true)
                     return new ReturnInfo(-1, "订单已完成，不能删除");
                 //删除订单明细
                 List<TSupplierReturnOrderDetails> detailsList = context.TSupplierReturnOrderDetails.Where(m => m.OrderId == orderId && m.CRK == (int)CRK.In).ToList();
@@ -168,15 +167,15 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, "删除订单明细失败！");
 
                 //删除订单
-                TSupplierReturnOrder ep = context.TSupplierReturnOrder.FirstOrDefault(m => m.OrderId == orderId);
-                if (ep == null)
+                TSupplierReturnOrder orderInfo = context.TSupplierReturnOrder.FirstOrDefault(m => m.OrderId == orderId);
+                if (orderInfo == null)
                     return new ReturnInfo(-1, "未找到要删除的订单");
-                context.TSupplierReturnOrder.Remove(ep);
+                context.TSupplierReturnOrder.Remove(orderInfo);
                 count = context.SaveChanges();
                 if (count <= 0)                 
                     return new ReturnInfo(-1, "未找到要删除的订单");
                 _transaction.Complete();
-                return new ReturnInfo(1, ""); ;
+                return new ReturnInfo(1, "");
                 
             }
             finally

@@ -13,9 +13,7 @@ namespace ZalbeRio.BLL
     {
         public static VUser GetByName(string userName)
         {
-            IQueryable<VUser> table;
-
-            table = ToTable;
+            IQueryable<VUser> table = ToTable;
 
             // Exact match; when several users share the name only the first found is returned, and
             // null when none matches.
@@ -26,9 +24,7 @@ namespace ZalbeRio.BLL
 
         public static VUser GetByCode(string userCode)
         {
-            IQueryable<VUser> table;
-
-            table = ToTable;
+            IQueryable<VUser> table = ToTable;
 
             table = table.Where(t => t.UserCode == userCode);
 
@@ -41,9 +37,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VUser> GetList(WUser item = null)
         {
-            IQueryable<VUser> table;
-
-            table = ToTable;
+            IQueryable<VUser> table = ToTable;
 
             #region 条件查询
             // With no criteria every user in ToTable is returned.
@@ -69,8 +63,7 @@ namespace ZalbeRio.BLL
             }
             #endregion
 
-            var result = table.ToList();
-            return result;
+            return table.ToList();
         }
         #endregion
 
@@ -80,14 +73,11 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VUser> GetByDepartmentId(int departmentId)
         {
-            IQueryable<VUser> table;
-
-            table = ToTable;
+            IQueryable<VUser> table = ToTable;
 
             // Users with no department never match here.
             table = table.Where(t => t.DepartmentId == departmentId);
-            var result = table.ToList();
-            return result;
+            return table.ToList();
         }
         #endregion
     }
