@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -72,7 +73,7 @@ namespace RaldeRel.Tests
                 Application.DoEvents();
         }
 
-        protected static TStockDetails Item(string serial, int stock = 1, int commodity = 2, int state = 10, int? next = null, int shop = 1, int warehouse = 1)
+        protected static TStockDetails Item(string serial, int stock = 1, int commodity = (int)CommodityType.Customer, int state = (int)RepairState.Init, int? next = null, int shop = 1, int warehouse = 1)
         {
             var item = Save(new TStockDetails { SerialNumber = serial, ProductGuid = "G-" + serial, ProductName = "P-" + serial, BarCode = "B-" + serial, WarehouseId = warehouse, ShopId = shop, StockQuantity = stock, Quantity = 1, CommodityType = commodity, StockFlag = 1, CustomerName = "Cust", CreatedDt = DateTime.Now });
             Save(new TProductState { SerialNumber = serial, StateId = state, NextStateId = next, CommodityType = commodity, UpdatedDt = DateTime.Now });

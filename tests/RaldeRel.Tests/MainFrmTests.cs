@@ -9,6 +9,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace RaldeRel.Tests
@@ -49,8 +50,8 @@ namespace RaldeRel.Tests
         [Fact]
         public void Start_RibbonFromMenus_StartPageFirst_NavigationCounts_StatusBar()
         {
-            Item("A1", next: 30);
-            Item("A2", state: 85);
+            Item("A1", next: (int)RepairState.SendSupplier);
+            Item("A2", state: (int)RepairState.SendCust);
             var main = Open();
             var ribbon = Get<RibbonControl>(main, "ribMain");
             Assert.Equal(new[] { "业务", "系统" }, ribbon.Pages.Cast<RibbonPage>().Take(2).Select(p => p.Text));
@@ -73,21 +74,21 @@ namespace RaldeRel.Tests
             Save(new TWarehouse { WarehouseId = 2, WarehouseName = "W2", ShopId = 2 });
             Save(new TUser { UserId = 2, UserName = "li", ShopId = 2, Enabled = true });
             Save(new TUserShopMapping { UserId = 2, ShopId = 2 });
-            Item("Q1", next: 20);
-            Item("Q2", next: 20, shop: 2, warehouse: 2);
-            Item("R1", state: 40);
-            Item("R2", state: 40);
+            Item("Q1", next: (int)RepairState.RepairQuote);
+            Item("Q2", next: (int)RepairState.RepairQuote, shop: 2, warehouse: 2);
+            Item("R1", state: (int)RepairState.RepairSelf);
+            Item("R2", state: (int)RepairState.RepairSelf);
             Save(new TUserRepairOrder { SerialNumber = "R2" });
             Save(new TRepairQuoteConfirmOrder { SerialNumber = "R1" });
-            Item("S1", next: 30);
+            Item("S1", next: (int)RepairState.SendSupplier);
             foreach (var warehouse in new[] { 1, 2 })
             {
                 var order = Save(new TSupplierReturnOrder { OrderCode = "SR" + warehouse, InWarehouseId = warehouse, OrderDt = DateTime.Now, CreatedDt = DateTime.Now, UpdatedDt = DateTime.Now });
-                Save(new TSupplierReturnOrderDetails { OrderId = order.OrderId, SerialNumber = "T" + warehouse, StateId = 75, NextStateId = 85 });
+                Save(new TSupplierReturnOrderDetails { OrderId = order.OrderId, SerialNumber = "T" + warehouse, StateId = (int)RepairState.SupplierReturn, NextStateId = (int)RepairState.SendCust });
             }
             var main = Open();
             Assert.Equal(2, NavCount(main, "待报价"));
-            Item("Q3", next: 20);
+            Item("Q3", next: (int)RepairState.RepairQuote);
             Call(main, "treeNavbar_MouseClick", main, AtNode(main, "待报价"));
             Assert.Equal(3, NavCount(main, "待报价"));
             Assert.Equal(new[] { "Q1", "Q2", "Q3" }, Listed(main, "待报价"));
@@ -105,7 +106,7 @@ namespace RaldeRel.Tests
             Assert.Equal(new[] { "Q2" }, Listed(main, "待报价"));
             Assert.Equal(1, NavCount(main, "供应商返厂"));
             Assert.Equal(new[] { "T2" }, Listed(main, "供应商返厂"));
-            Item("N1", state: 10);
+            Item("N1", state: (int)RepairState.Init);
             Assert.Contains("N1", Listed(main, "待分配工作"));
         }
 

@@ -7,6 +7,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Xunit;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace RaldeRel.Tests
@@ -47,7 +48,7 @@ namespace RaldeRel.Tests
         static void MoreThanAPage(int warehouse)
         {
             for (int i = 0; i < 51; i++)
-                Save(new TStockDetails { SerialNumber = "F" + warehouse + "-" + i, ProductId = 5, WarehouseId = warehouse, ShopId = 1, StockQuantity = 1, CommodityType = 1, StockFlag = 1, CreatedDt = DateTime.Now });
+                Save(new TStockDetails { SerialNumber = "F" + warehouse + "-" + i, ProductId = 5, WarehouseId = warehouse, ShopId = 1, StockQuantity = 1, CommodityType = (int)CommodityType.Own, StockFlag = 1, CreatedDt = DateTime.Now });
         }
 
         static void Scan(Form form, string code)
@@ -60,13 +61,13 @@ namespace RaldeRel.Tests
         [Fact]
         public void CustomerReturnOrder_ScansItems_SavesShippingOrder_MovesStatesAndLogs()
         {
-            Item("C1", next: 85);
-            Item("C2", next: 86);
-            Item("C3", next: 30);
+            Item("C1", next: (int)RepairState.SendCust);
+            Item("C2", next: (int)RepairState.SendCust_ExChanged);
+            Item("C3", next: (int)RepairState.SendSupplier);
             Query(db => { db.TProductState.Single(s => s.SerialNumber == "C1").Remark = "修好待发"; return db.SaveChanges(); });
             Save(new TWarehouse { WarehouseId = 2, WarehouseName = "W2", ShopId = 1 });
             for (int i = 0; i < 51; i++)
-                Item("D" + i, next: 85, warehouse: 2);
+                Item("D" + i, next: (int)RepairState.SendCust, warehouse: 2);
             var form = Open<CustomerReturnOrderFrm>();
             Assert.Contains("Acme", Get<ComboBoxEdit>(form, "cboCustomer").Properties.Items.Cast<string>());
             Assert.Contains("Shunfeng", Get<ComboBoxEdit>(form, "cboShippingCompany").Properties.Items.Cast<string>());
@@ -104,18 +105,18 @@ namespace RaldeRel.Tests
             Assert.Equal(new object[] { code, 1, "Shunfeng", 1, "Acme", "Wang", "Road 1" },
                 new object[] { order.OrderCode, order.CompanyId, order.CompanyName, order.ReceiveCompanyId, order.ReceiveCompany, order.ReceiveUser, order.ReceiveAddress });
             Assert.Equal(new[] { "C1", "C2" }, Query(db => db.TShippingOrderDetails.Where(d => d.OrderId == order.OrderId).OrderBy(d => d.DetailsIndex).Select(d => d.SerialNumber).ToList()));
-            Assert.Equal(new[] { 85, 86 }, Query(db => db.TProductState.Where(s => s.SerialNumber == "C1" || s.SerialNumber == "C2").OrderBy(s => s.SerialNumber).Select(s => s.StateId).ToList()));
-            Assert.Equal(2, Query(db => db.TProductState.Count(s => s.NextStateId == 199)));
-            Assert.Equal(new[] { 85, 86 }, Query(db => db.TRepairLog.OrderBy(l => l.SerialNumber).Select(l => l.StateId).ToList()));
+            Assert.Equal(new[] { (int)RepairState.SendCust, (int)RepairState.SendCust_ExChanged }, Query(db => db.TProductState.Where(s => s.SerialNumber == "C1" || s.SerialNumber == "C2").OrderBy(s => s.SerialNumber).Select(s => s.StateId).ToList()));
+            Assert.Equal(2, Query(db => db.TProductState.Count(s => s.NextStateId == (int)RepairState.Finished)));
+            Assert.Equal(new[] { (int)RepairState.SendCust, (int)RepairState.SendCust_ExChanged }, Query(db => db.TRepairLog.OrderBy(l => l.SerialNumber).Select(l => l.StateId).ToList()));
             Assert.Equal("修好待发", Query(db => db.TProductState.Single(s => s.SerialNumber == "C1").Remark));
         }
 
         [Fact]
         public void SaleOrder_AddsOwnStock_RefusesRepeatAndEmptyCustomer_Saves()
         {
-            Item("S1", commodity: 1);
-            Item("S2", commodity: 1);
-            Item("X9", commodity: 2);
+            Item("S1", commodity: (int)CommodityType.Own);
+            Item("S2", commodity: (int)CommodityType.Own);
+            Item("X9", commodity: (int)CommodityType.Customer);
             MoreThanAPage(1);
             var form = Open<SaleOrderFrm>();
             Assert.StartsWith("XS", Text(form, "txtOrderCode"));
@@ -142,7 +143,7 @@ namespace RaldeRel.Tests
         public void ShippingOrder_CompaniesFillContacts_DeleteRemovesLine_Saves()
         {
             Save(new TWarehouse { WarehouseId = 2, WarehouseName = "W2", Address = "Dock 2", ShopId = 1 });
-            Item("H1", commodity: 1, warehouse: 2);
+            Item("H1", commodity: (int)CommodityType.Own, warehouse: 2);
             Item("H2", warehouse: 2);
             Item("H3", warehouse: 2);
             MoreThanAPage(2);

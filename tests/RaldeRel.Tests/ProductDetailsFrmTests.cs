@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace RaldeRel.Tests
@@ -50,7 +51,7 @@ namespace RaldeRel.Tests
 
         static void Log(string serial, int daysAgo)
         {
-            Save(new TRepairLog { SerialNumber = serial, StateId = 10, ActionType = 1, Remark = "L" + daysAgo, CreatedDt = DateTime.Now.AddDays(-daysAgo), CreatedUser = "admin" });
+            Save(new TRepairLog { SerialNumber = serial, StateId = (int)RepairState.Init, ActionType = (int)ActionType.New, Remark = "L" + daysAgo, CreatedDt = DateTime.Now.AddDays(-daysAgo), CreatedUser = "admin" });
         }
 
         static void Shipping(int orderId, string serial, int daysAgo, params string[] steps)
@@ -69,8 +70,8 @@ namespace RaldeRel.Tests
             Query(db => db.Database.ExecuteSqlCommand("INSERT INTO qb_Supplier (SupplierId, SupplierName, SupplierMobile) VALUES (@p0, @p1, @p2)", 7, "Sup", "555"));
             Query(db => { var s = db.TStockDetails.Single(); s.SupplierId = 7; s.CustomerMobile = "138"; return db.SaveChanges(); });
             Save(new TCustomer { CustomerName = "Cust", WebId = "W9" });
-            Fee("PD1", 10, 5m);
-            Save(new TProductFeeTotal { SerialNumber = "PD1", ObjectType = 2, ObjectId = 7, ReceivablePayable = 5m, NotTotalMoney = 5m, CreatedDt = DateTime.Now });
+            Fee("PD1", (int)RepairState.Init, 5m);
+            Save(new TProductFeeTotal { SerialNumber = "PD1", ObjectType = (int)ObjectType.Supplier, ObjectId = 7, ReceivablePayable = 5m, NotTotalMoney = 5m, CreatedDt = DateTime.Now });
             Save(new TShippingCompany { CompanyId = 1, CompanyName = "SF" });
             Shipping(1, "PD1", 1, "newer order");
             Shipping(2, "PD1", 3, "taken", "signed");
@@ -129,7 +130,7 @@ namespace RaldeRel.Tests
         [Fact]
         public void SerialWithoutStockRecord_ShowsSerialAndItsRows_CannotModify()
         {
-            Fee("GHOST", 30, 9m);
+            Fee("GHOST", (int)RepairState.SendSupplier, 9m);
             var pd = Open("GHOST");
             Assert.Equal("GHOST", Get<TextEdit>(pd, "txtTitle").EditValue);
             Assert.Equal("", Get<TextEdit>(pd, "txtStateName").EditValue);
@@ -144,9 +145,9 @@ namespace RaldeRel.Tests
         public void FlowFilter_ShowsOneStatesProblems_AndTheirTotal()
         {
             Item("F1");
-            Fee("F1", 10, 5m);
-            Fee("F1", 30, 7m);
-            Fee("F1", 30, 1m);
+            Fee("F1", (int)RepairState.Init, 5m);
+            Fee("F1", (int)RepairState.SendSupplier, 7m);
+            Fee("F1", (int)RepairState.SendSupplier, 1m);
             var pd = Open("F1");
             Select(pd, "tpProblems");
             var cbo = Get<ComboBoxEdit>(pd, "cboProductStreamName");
