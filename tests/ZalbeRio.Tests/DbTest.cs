@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -40,7 +41,7 @@ namespace ZalbeRio.Tests
         }
 
         /// <summary>A stock item with its product state; commodity 2 is customer goods.</summary>
-        protected static TStockDetails Item(string serial, int stock = 1, int commodity = 2, int state = 10, int? next = null,
+        protected static TStockDetails Item(string serial, int stock = 1, int commodity = (int)CommodityType.Customer, int state = (int)RepairState.Init, int? next = null,
             int warehouse = 1, int shop = 1, DateTime? created = null, string customer = "Cust", int? supplier = null, bool? repairCheck = null)
         {
             var item = Save(new TStockDetails

@@ -28,9 +28,9 @@ namespace ZalbeRio.Tests
         public void AllStateList_ShopStateAndSearchFiltersCombine()
         {
             Shop2();
-            Item("A1", state: 30);
-            Item("A2", state: 40, customer: "Wang");
-            Item("A3", state: 30, warehouse: 2, shop: 2, customer: "Wang");
+            Item("A1", state: (int)RepairState.SendSupplier);
+            Item("A2", state: (int)RepairState.RepairSelf, customer: "Wang");
+            Item("A3", state: (int)RepairState.SendSupplier, warehouse: 2, shop: 2, customer: "Wang");
             int total;
             Assert.Equal("A3", OrderHelperManager.GetAllStateList(new List<int> { 2 }, None, None, "", 1, 10, out total).Single().SerialNumber);
             Assert.Equal(2, OrderHelperManager.GetAllStateList(None, None, new List<int> { 30 }, "", 1, 10, out total).Count);
@@ -41,14 +41,14 @@ namespace ZalbeRio.Tests
         [Fact]
         public void WorkQueues_ListTheirStates()
         {
-            Item("SUP", state: 20, next: 30);
-            Item("OWN", commodity: 1);
-            Item("OUT", stock: 0, state: 20, next: 30);
-            Item("RET", stock: 0, state: 30, next: 76);
-            Item("CUS", state: 75, next: 86);
-            Item("NSC", state: 85, next: 199);
-            Item("NEW1", state: 10, repairCheck: true);
-            Item("NEW2", state: 10);
+            Item("SUP", state: (int)RepairState.RepairQuote, next: (int)RepairState.SendSupplier);
+            Item("OWN", commodity: (int)CommodityType.Own);
+            Item("OUT", stock: 0, state: (int)RepairState.RepairQuote, next: (int)RepairState.SendSupplier);
+            Item("RET", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn_ExChanged);
+            Item("CUS", state: (int)RepairState.SupplierReturn, next: (int)RepairState.SendCust_ExChanged);
+            Item("NSC", state: (int)RepairState.SendCust, next: (int)RepairState.Finished);
+            Item("NEW1", state: (int)RepairState.Init, repairCheck: true);
+            Item("NEW2", state: (int)RepairState.Init);
             int total;
             Assert.Equal(new[] { "SUP" }, OrderHelperManager.GetCanSendSupplierList((int)CommodityType.Customer, None, null, null, "", 1, 10, out total).Select(r => r.SerialNumber));
             Assert.Equal(new[] { "OWN" }, OrderHelperManager.GetCanSendSupplierList(1, CommodityType.Own, "", 1, 10, out total).Select(r => r.SerialNumber));
@@ -67,7 +67,7 @@ namespace ZalbeRio.Tests
         [Fact]
         public void CanSendSupplier_CustomerDateRangeUsesLastUpdate()
         {
-            Item("D1", next: 30);
+            Item("D1", next: (int)RepairState.SendSupplier);
             int total;
             Assert.Single(OrderHelperManager.GetCanSendSupplierList(2, None, DateTime.Today, DateTime.Today, "", 1, 10, out total));
             Assert.Empty(OrderHelperManager.GetCanSendSupplierList(2, None, DateTime.Today.AddDays(1), null, "", 1, 10, out total));
@@ -78,15 +78,15 @@ namespace ZalbeRio.Tests
         public void HomeCounts_PerShop()
         {
             Shop2();
-            Item("Q1", state: 10, next: 20);
-            Item("Q2", state: 10, next: 20, warehouse: 2, shop: 2);
-            Item("C1", next: 30, warehouse: 2, shop: 2);
-            Item("R1", stock: 0, state: 30, next: 75);
-            Item("N1", state: 85);
+            Item("Q1", state: (int)RepairState.Init, next: (int)RepairState.RepairQuote);
+            Item("Q2", state: (int)RepairState.Init, next: (int)RepairState.RepairQuote, warehouse: 2, shop: 2);
+            Item("C1", next: (int)RepairState.SendSupplier, warehouse: 2, shop: 2);
+            Item("R1", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn);
+            Item("N1", state: (int)RepairState.SendCust);
             Save(new TUserRepairOrder { SerialNumber = "Q1" });
             Save(new TRepairQuoteConfirmOrder { SerialNumber = "Q2" });
             Save(new TSupplierReturnOrder { OrderCode = "R", OrderDt = DateTime.Now, CreatedDt = DateTime.Now, UpdatedDt = DateTime.Now });
-            Save(new TSupplierReturnOrderDetails { OrderId = 1, SerialNumber = "R1", StateId = 75, NextStateId = 85 });
+            Save(new TSupplierReturnOrderDetails { OrderId = 1, SerialNumber = "R1", StateId = (int)RepairState.SupplierReturn, NextStateId = (int)RepairState.SendCust });
             Assert.Equal(2, OrderHelperManager.GetNotRepairQuoteCount());
             Assert.Equal(1, OrderHelperManager.GetNotRepairQuoteCount(2));
             Assert.Equal(1, OrderHelperManager.GetRepairSelfCount(1));
@@ -105,11 +105,11 @@ namespace ZalbeRio.Tests
         public void LookupsByCodeOrSerial()
         {
             // K10 and K20 come first and hold K1's and K2's codes inside theirs: the lookups match whole codes.
-            Item("K10", next: 30);
-            Item("K20", stock: 0, state: 30, next: 75, supplier: 7);
-            Item("K1", next: 30);
-            Item("K2", stock: 0, state: 30, next: 75, supplier: 7);
-            Item("K3", state: 40);
+            Item("K10", next: (int)RepairState.SendSupplier);
+            Item("K20", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn, supplier: 7);
+            Item("K1", next: (int)RepairState.SendSupplier);
+            Item("K2", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn, supplier: 7);
+            Item("K3", state: (int)RepairState.RepairSelf);
             Assert.Equal("K1", OrderHelperManager.GetCanSendSupplierByCode(1, "B-K1").SerialNumber);
             Assert.Null(OrderHelperManager.GetCanSendSupplierByCode(1, ""));
             Assert.Null(OrderHelperManager.GetCanSendSupplierByCode(2, "G-K1"));

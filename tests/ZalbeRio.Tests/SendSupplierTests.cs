@@ -21,9 +21,9 @@ namespace ZalbeRio.Tests
             };
         }
 
-        static VSendSupplierOrderDetails Line(string serial, int? next = 75)
+        static VSendSupplierOrderDetails Line(string serial, int? next = (int)RepairState.SupplierReturn)
         {
-            return new VSendSupplierOrderDetails { SerialNumber = serial, ProductGuid = "G-" + serial, CommodityType = 2, NextStateId = next, DetailsRemark = "r" };
+            return new VSendSupplierOrderDetails { SerialNumber = serial, ProductGuid = "G-" + serial, CommodityType = (int)CommodityType.Customer, NextStateId = next, DetailsRemark = "r" };
         }
 
         static int Add(params string[] serials)
@@ -37,7 +37,7 @@ namespace ZalbeRio.Tests
         public void AddOrder_WritesLinesStockFeesStateLogAndShipping()
         {
             Carrier();
-            Item("S1", next: 30);
+            Item("S1", next: (int)RepairState.SendSupplier);
             Save(new TProductFee { SerialNumber = "S1", FeeMoney = 12.5m, CreatedDt = DateTime.Now });
             int orderId = Add("S1");
             Query(db =>
@@ -64,8 +64,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void AddOrder_RejectsWrongStateAndNoStock_WritesNothing()
         {
-            Item("S1", next: 20);
-            Item("S2", stock: 0, next: 30);
+            Item("S1", next: (int)RepairState.RepairQuote);
+            Item("S2", stock: 0, next: (int)RepairState.SendSupplier);
             var result = SendSuppOrderManager.AddOrder(Order(), new List<VSendSupplierOrderDetails> { Line("S1"), Line("S2") });
             Assert.Equal(-1, result.Code);
             Assert.Contains("G-S1：当前状态(接收)不能送修", result.Message);
@@ -76,8 +76,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void AddOrder_FailingPartWay_RollsBackEverything()
         {
-            Item("S1", next: 30);
-            Item("S2", next: 30);
+            Item("S1", next: (int)RepairState.SendSupplier);
+            Item("S2", next: (int)RepairState.SendSupplier);
             var result = SendSuppOrderManager.AddOrder(Order(), new List<VSendSupplierOrderDetails> { Line("S1"), Line("S2", null) });
             Assert.Equal(-1, result.Code);
             Query(db =>
@@ -94,7 +94,7 @@ namespace ZalbeRio.Tests
         [Fact]
         public void Queries_ListHeaderDetailsAndReturnables()
         {
-            Item("S1", next: 30, repairCheck: true);
+            Item("S1", next: (int)RepairState.SendSupplier, repairCheck: true);
             int orderId = Add("S1");
             VSendSupplierOrderHeader header;
             List<VSendSupplierOrderDetails> details;
@@ -115,7 +115,7 @@ namespace ZalbeRio.Tests
             Query(db =>
             {
                 db.TStockDetails.Single().StockQuantity = 0;
-                db.TProductState.Single().NextStateId = 30;
+                db.TProductState.Single().NextStateId = (int)RepairState.SendSupplier;
                 db.TSendSupplierOrder.Single().CheckState = true;
                 return db.SaveChanges();
             });
@@ -127,7 +127,7 @@ namespace ZalbeRio.Tests
         [Fact]
         public void DeleteOrder_RemovesUncheckedOrder_RefusesCheckedOrMissing()
         {
-            Item("S1", next: 30);
+            Item("S1", next: (int)RepairState.SendSupplier);
             int orderId = Add("S1");
             Assert.Equal(1, SendSuppOrderManager.UpdateIsReturn(new ServiceDBEntities(), "S1").Code);
             Assert.True(Query(db => db.TSendSupplierOrderDetails.Single().IsReturn));
@@ -139,7 +139,7 @@ namespace ZalbeRio.Tests
                 return 0;
             });
             Assert.Equal("供应商返修单不存在！", SendSuppOrderManager.DeleteOrder(orderId).Message);
-            Item("S2", next: 30);
+            Item("S2", next: (int)RepairState.SendSupplier);
             orderId = Add("S2");
             Query(db => { db.TSendSupplierOrder.Single().CheckState = true; return db.SaveChanges(); });
             Assert.Equal("供应商返修单已审核，不能删除！", SendSuppOrderManager.DeleteOrder(orderId).Message);

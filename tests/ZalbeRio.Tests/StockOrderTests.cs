@@ -17,7 +17,7 @@ namespace ZalbeRio.Tests
             foreach (var s in serials)
             {
                 Save(new TCRKOrderDetails { OrderId = order.OrderId, SerialNumber = s, DetailsIndex = index++ });
-                Save(new TStockDetails { SerialNumber = s, ProductGuid = "G-" + s, WarehouseId = 1, ShopId = 1, StockQuantity = stock, Price = 3m, CommodityType = 1, StockFlag = 1, StockState = true, CreatedDt = DateTime.Now });
+                Save(new TStockDetails { SerialNumber = s, ProductGuid = "G-" + s, WarehouseId = 1, ShopId = 1, StockQuantity = stock, Price = 3m, CommodityType = (int)CommodityType.Own, StockFlag = 1, StockState = true, CreatedDt = DateTime.Now });
             }
             return order.OrderId;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.Tests
@@ -15,9 +16,9 @@ namespace ZalbeRio.Tests
             Shop2();
             Save(new TProduct { ProductId = 1, ProductName = "Phone", BrandName = "Brand" });
             for (int i = 1; i <= 3; i++)
-                Save(new TStockDetails { SerialNumber = "S" + i, ProductGuid = "G" + i, ProductId = 1, WarehouseId = 1, ShopId = 1, StockQuantity = i, CommodityType = 1, GoodType = 0, CreatedDt = DateTime.Now });
-            Save(new TStockDetails { SerialNumber = "S0", ProductGuid = "G0", ProductId = 1, WarehouseId = 2, ShopId = 2, StockQuantity = 0, CommodityType = 2, GoodType = 1, CreatedDt = DateTime.Now });
-            Save(new TProductState { SerialNumber = "S1", StateId = 199 });
+                Save(new TStockDetails { SerialNumber = "S" + i, ProductGuid = "G" + i, ProductId = 1, WarehouseId = 1, ShopId = 1, StockQuantity = i, CommodityType = (int)CommodityType.Own, GoodType = 0, CreatedDt = DateTime.Now });
+            Save(new TStockDetails { SerialNumber = "S0", ProductGuid = "G0", ProductId = 1, WarehouseId = 2, ShopId = 2, StockQuantity = 0, CommodityType = (int)CommodityType.Customer, GoodType = 1, CreatedDt = DateTime.Now });
+            Save(new TProductState { SerialNumber = "S1", StateId = (int)RepairState.Finished });
             Assert.Equal("Brand", StockManager.Get("S2").BrandName);
             Assert.Equal("S3", StockManager.GetDetails("G3").SerialNumber);
             Assert.Equal(2, StockManager.GetDetails(new List<string> { "G1", "G2", "X" }).Count);
@@ -27,7 +28,7 @@ namespace ZalbeRio.Tests
             Assert.Equal(6, quantity);
             Assert.Single(page);
             Assert.Equal("S1", StockManager.GetStockQueryDetails(new WStockDetails { GoodState = 1 }, 1, 10, out total, out quantity).Single().SerialNumber);
-            Assert.Equal("S0", StockManager.GetStockQueryDetails(new WStockDetails { AllowShowZero = true, WarehouseId = 2, CommodityType = 2, GoodType = 1 }, 1, 10, out total, out quantity).Single().SerialNumber);
+            Assert.Equal("S0", StockManager.GetStockQueryDetails(new WStockDetails { AllowShowZero = true, WarehouseId = 2, CommodityType = (int)CommodityType.Customer, GoodType = 1 }, 1, 10, out total, out quantity).Single().SerialNumber);
             Assert.Empty(StockManager.GetStockQueryDetails(new WStockDetails { Search = "Nothing" }, 1, 10, out total, out quantity));
             Assert.Equal(0, quantity);
         }

@@ -21,12 +21,12 @@ namespace ZalbeRio.Tests
             };
         }
 
-        static VSupplierReturnOrderDetails Line(string serial, int returnType = 0, int crk = 1, int? next = 85)
+        static VSupplierReturnOrderDetails Line(string serial, int returnType = (int)OrderReturnType.Default, int crk = (int)CRK.In, int? next = (int)RepairState.SendCust)
         {
             return new VSupplierReturnOrderDetails
             {
                 SerialNumber = serial, ProductGuid = "G-" + serial, ProductName = "P-" + serial, ReturnType = returnType, CRK = crk,
-                StateId = 75, NextStateId = next, CommodityType = 2, GoodType = 1
+                StateId = (int)RepairState.SupplierReturn, NextStateId = next, CommodityType = (int)CommodityType.Customer, GoodType = 1
             };
         }
 
@@ -34,8 +34,8 @@ namespace ZalbeRio.Tests
         static int AddReturn()
         {
             Carrier();
-            Item("S1", stock: 0, state: 30, next: 75, supplier: 3);
-            Item("S2", stock: 0, state: 30, next: 76, supplier: 3);
+            Item("S1", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn, supplier: 3);
+            Item("S2", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn_ExChanged, supplier: 3);
             var order = Order();
             var result = SuppReturnOrderManager.AddOrder(order, new List<VSupplierReturnOrderDetails> { Line("S1"), Line("S2", 2, 2, 86), Line("S3", 2, 1) });
             Assert.Equal(1, result.Code);
@@ -68,8 +68,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void AddOrder_RejectsWrongNextStateAndStockOnHand()
         {
-            Item("S1", stock: 0, state: 30, next: 30);
-            Item("S2", stock: 1, state: 30, next: 75);
+            Item("S1", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SendSupplier);
+            Item("S2", stock: 1, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn);
             var result = SuppReturnOrderManager.AddOrder(Order(), new List<VSupplierReturnOrderDetails> { Line("S1"), Line("S2") });
             Assert.Equal(-1, result.Code);
             Assert.Contains("产品条码:G-S1不能直接进行送修供应商修复状态!", result.Message);
@@ -80,8 +80,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void AddOrder_FailingPartWay_RollsBackEverything()
         {
-            Item("S1", stock: 0, state: 30, next: 75);
-            Item("S2", stock: 0, state: 30, next: 75);
+            Item("S1", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn);
+            Item("S2", stock: 0, state: (int)RepairState.SendSupplier, next: (int)RepairState.SupplierReturn);
             var result = SuppReturnOrderManager.AddOrder(Order(), new List<VSupplierReturnOrderDetails> { Line("S1"), Line("S2", next: null) });
             Assert.Equal(-1, result.Code);
             Query(db =>
